@@ -1,0 +1,94 @@
+using GallaTor.Winforms.KryptonToolkit.Controls.Design;
+using Krypton.Toolkit;
+using System.ComponentModel;
+using static System.ArgumentNullException;
+
+namespace GallaTor.Winforms.KryptonToolkit.Controls
+{
+    /// <summary>
+    /// Représente un contrôle pouvant être utilisé pour sélectionner la date
+    /// </summary>
+    [DefaultEvent(nameof(ValueChanged))]
+    [Designer(typeof(DateSelectorDesigner))]
+    public class DateSelector : KryptonDateTimePicker
+    {
+        #region Constructeurs
+
+        /// <summary>
+        /// Crée une nouvelle instance de <see cref="DateSelector"/>
+        /// </summary>
+        public DateSelector() : base() => ClearOnDeletePressed = true;
+
+        #endregion
+
+        #region Propriétés
+
+        /// <summary>
+        /// Obtient ou définit une valeur indiquant si la valeur est supprimée lors de l'appui sur la touche <see cref="System.Windows.Forms.Keys.Delete"/>
+        /// </summary>
+        [Bindable(false), DefaultValue(true)]
+        [Category("Gestion de la date")]
+        [Browsable(true)]
+        public bool ClearOnDeletePressed { get; set; }
+
+        /// <summary>
+        /// Obtient ou définit une valeur indiquant que la date est en lecture seule
+        /// </summary>
+        [Bindable(false), DefaultValue(false)]
+        [Category("Apparence de la date")]
+        [Browsable(true)]
+        public bool ReadOnly { get; set; }
+
+        #endregion
+
+        #region Techniques
+
+        /// <inheritdoc/>
+        protected override void OnDropDown(DateTimePickerDropArgs e)
+        {
+            ThrowIfNull(e);
+
+            base.OnDropDown(e);
+            // Assigned after the base call, this overwrites any Cancel set by DropDown handlers in
+            // either direction. A read-only selector therefore never opens its calendar.
+            e.Cancel = ReadOnly;
+        }
+
+        /// <inheritdoc/>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            ThrowIfNull(e);
+
+            base.OnKeyDown(e);
+
+            if (ReadOnly)
+            {
+                // KeyDown handlers still run, but the key press is swallowed so the date cannot be
+                // typed over.
+                e.SuppressKeyPress = true;
+            }
+        }
+
+        /// <inheritdoc/>
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            ThrowIfNull(e);
+
+            base.OnKeyUp(e);
+
+            if (ReadOnly)
+            {
+                return;
+            }
+
+            if (e.KeyCode == Keys.Delete)
+            {
+                // Unchecking is how the value is cleared. Read-only selectors returned above and
+                // keep their date.
+                Checked = false;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,18 @@
+namespace GallaTor.Winforms.KryptonToolkit.Controls.Design;
+#nullable disable
+/// <summary>
+/// Designer for PrinterSelector; it creates a fresh action list on every request.
+/// </summary>
+internal sealed class PrinterSelectorDesigner : GenericControlDesigner<PrinterSelector>
+{
+    public override DesignerActionListCollection ActionLists
+    {
+        get
+        {
+            DesignerActionListCollection designerActionListCollection = [];
+            PrinterSelectorActionList value = new(Control);
+            designerActionListCollection.Add(value);
+            return designerActionListCollection;
+        }
+    }
+}
