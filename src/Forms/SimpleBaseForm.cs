@@ -465,7 +465,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
         if (_paintFrozen == 0)
         {
             // If wParam is nonzero, the content of the window can be redrawn after any change. 
-            Message m = Message.Create(Handle, WSETREDRAW, 1, 0);
+            Message m = Message.Create(Handle, WSETREDRAW, (IntPtr)1, IntPtr.Zero);
             WndProc(ref m);
             // Invalidate(true) repaints the children too, because changes made while redraw was
             // off were not drawn.
@@ -506,7 +506,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
                 _paintFrozen++;
 
                 // If wParam is zero, the content of the window remains unchanged. 
-                Message m = Message.Create(Handle, WSETREDRAW, 0, 0);
+                Message m = Message.Create(Handle, WSETREDRAW, IntPtr.Zero, IntPtr.Zero);
                 WndProc(ref m);
             }
             else
