@@ -228,14 +228,14 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
         }
 
         Point pInitLocation = PlaceForm(InitialFormPosition.Automatic, null);
-        DialogResult retVal = base.ShowDialog();
-
+        // A modal dialog is placed before it is shown: ShowDialog returns only once it is closed.
         if (pInitLocation != Point.Empty)
         {
+            StartPosition = FormStartPosition.Manual;
             SetDesktopLocation(pInitLocation.X, pInitLocation.Y);
         }
 
-        return retVal;
+        return base.ShowDialog();
     }
 
     /// <summary>
@@ -254,14 +254,14 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
         }
 
         Point pInitLocation = PlaceForm(InitialFormPosition.Automatic, owner);
-        DialogResult retVal = base.ShowDialog(owner);
-
+        // A modal dialog is placed before it is shown: ShowDialog returns only once it is closed.
         if (pInitLocation != Point.Empty)
         {
+            StartPosition = FormStartPosition.Manual;
             SetDesktopLocation(pInitLocation.X, pInitLocation.Y);
         }
 
-        return retVal;
+        return base.ShowDialog(owner);
     }
 
     /// <summary>
@@ -279,14 +279,14 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
         // No owner is passed to placement, so CenterToParent always falls back to Automatic here,
         // even though base.ShowDialog receives Owner.
         Point pInitLocation = PlaceForm(eInitPos, null);
-        DialogResult retVal = base.ShowDialog(Owner);
-
+        // A modal dialog is placed before it is shown: ShowDialog returns only once it is closed.
         if (pInitLocation != Point.Empty)
         {
+            StartPosition = FormStartPosition.Manual;
             SetDesktopLocation(pInitLocation.X, pInitLocation.Y);
         }
 
-        return retVal;
+        return base.ShowDialog(Owner);
     }
 
     /// <summary>
@@ -305,14 +305,14 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
         }
 
         Point pInitLocation = PlaceForm(eInitPos, owner);
-        DialogResult retVal = base.ShowDialog(owner);
-
+        // A modal dialog is placed before it is shown: ShowDialog returns only once it is closed.
         if (pInitLocation != Point.Empty)
         {
+            StartPosition = FormStartPosition.Manual;
             SetDesktopLocation(pInitLocation.X, pInitLocation.Y);
         }
 
-        return retVal;
+        return base.ShowDialog(owner);
     }
 
     /// <summary>
@@ -357,7 +357,8 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
         if (bold)
         {
             // Affecte le format Bold aux totaux
-            Font boldFont = new(pColumn.InheritedStyle.Font, FontStyle.Bold);
+            // Mono gives a column with its own style no inherited font: the grid's font stands in for it.
+            Font boldFont = new(pColumn.InheritedStyle.Font ?? dGrid.Font, FontStyle.Bold);
             // The bold font is built after the column is added, because InheritedStyle reflects
             // the grid's font only once the column belongs to the grid.
             pColumn.DefaultCellStyle.Font = boldFont;
