@@ -56,9 +56,9 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 
         private void MajBackStyle()
         {
-            // Parent maps to the form header colour; every other value falls back to the control
+            // Group maps to the form header colour; every other value falls back to the control
             // client colour.
-            GroupBackStyle = _backStyleType == BackStyleType.Parent ?
+            GroupBackStyle = _backStyleType == BackStyleType.Group ?
                 PaletteBackStyle.HeaderForm :
                 PaletteBackStyle.ControlClient;
         }

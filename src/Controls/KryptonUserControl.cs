@@ -99,7 +99,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 
             using SolidBrush backgroundBrush = new(
                 KryptonManager.CurrentGlobalPalette.GetBackColor1(
-                    _backStyleType == BackStyleType.Parent ? PaletteBackStyle.HeaderForm : PaletteBackStyle.ControlClient,
+                    _backStyleType == BackStyleType.Group ? PaletteBackStyle.HeaderForm : PaletteBackStyle.ControlClient,
                     PaletteState.Normal
                 )
             );

@@ -29,6 +29,7 @@ public enum PaletteBackStyle
 {
     ControlClient,
     HeaderForm,
+    PanelRibbonForm,
 }
 
 public enum PaletteState
