@@ -1,3 +1,6 @@
+using GallaTor.Extensions;
+using Krypton.Toolkit;
+
 namespace GallaTor.UI.Core;
 
 /// <summary>
