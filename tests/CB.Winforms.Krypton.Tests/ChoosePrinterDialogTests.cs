@@ -1,0 +1,118 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Drawing.Printing;
+using System.IO;
+using GallaTor.Winforms.KryptonToolkit.Forms;
+using Krypton.Toolkit;
+using Microsoft.CSharp;
+
+namespace CB.Winforms.Krypton.Tests;
+
+public class ChoosePrinterDialogTests
+{
+    /// <summary>Opens the dialog in a process that sees no printer; prints the message box seen and CancelPrint.</summary>
+    private const string NoPrinterProgram = """
+        using System;
+        using System.Linq;
+        using System.Reflection;
+        using System.Windows.Forms;
+        using GallaTor.Winforms.Core;
+        using GallaTor.Winforms.KryptonToolkit.Forms;
+
+        static class Program
+        {
+            [STAThread]
+            static void Main()
+            {
+                string box = "aucune";
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+                    if (f == null) return;
+                    box = f.GetType().GetField("alert_type", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f).ToString();
+                    f.Close();
+                };
+                timer.Start();
+                using (ChoosePrinterDialog dialog = new ChoosePrinterDialog())
+                {
+                    dialog.ShowDialog(InitialFormPosition.CenterScreen);
+                    Console.Write(box + " " + dialog.CancelPrint + " " + dialog.Visible);
+                }
+            }
+        }
+        """;
+
+    [Fact]
+    public void OkGivesTheChosenPrinterAndKeepsTheDefault()
+    {
+        string defaultPrinter = new PrinterSettings().PrinterName;
+        using ChoosePrinterDialog dialog = new();
+        ComboBox combo = (ComboBox)dialog.Controls["cmbPrinter"];
+        object[]? listed = null;
+        object? selected = null;
+
+        WhenShown(dialog, () =>
+        {
+            (listed, selected) = (combo.Items.Cast<object>().ToArray(), combo.SelectedItem);
+            ((Button)dialog.Controls["btnOK"]).PerformClick();
+        });
+
+        Assert.Equal(PrinterSettings.InstalledPrinters.Cast<object>(), listed);
+        Assert.Equal((defaultPrinter, defaultPrinter, defaultPrinter, false),
+                     (selected, dialog.NewPrinter, dialog.OldPrinter, dialog.CancelPrint));
+    }
+
+    [Fact]
+    public void AnnulerCancelsThePrint()
+    {
+        using ChoosePrinterDialog dialog = new();
+
+        WhenShown(dialog, () => ((Button)dialog.Controls["btnAnnuler"]).PerformClick());
+
+        Assert.True(dialog.CancelPrint);
+    }
+
+    [Fact]
+    public void WithNoPrinterACriticalMessageCancelsAndCloses()
+    {
+        string bin = AppDomain.CurrentDomain.BaseDirectory;
+        string exe = Path.Combine(Path.GetTempPath(), $"noprinter-{Guid.NewGuid():N}.exe");
+        CompilerParameters parameters = new(["System.dll", "System.Core.dll", "System.Windows.Forms.dll", "System.Drawing.dll",
+                                             typeof(ChoosePrinterDialog).Assembly.Location, typeof(KryptonForm).Assembly.Location], exe) { GenerateExecutable = true };
+        CompilerResults compiled = new CSharpCodeProvider().CompileAssemblyFromSource(parameters, NoPrinterProgram);
+        Assert.False(compiled.Errors.HasErrors);
+
+        ProcessStartInfo start = new("mono", $"\"{exe}\"") { UseShellExecute = false, RedirectStandardOutput = true };
+        start.EnvironmentVariables["CUPS_SERVER"] = Path.Combine(Path.GetTempPath(), $"{Guid.NewGuid():N}.sock");
+        start.EnvironmentVariables["MONO_PATH"] = bin;
+        try
+        {
+            using Process child = Process.Start(start);
+            string output = child.StandardOutput.ReadToEnd();
+            child.WaitForExit();
+
+            Assert.Equal("Error True False", output);
+        }
+        finally
+        {
+            File.Delete(exe);
+        }
+    }
+
+    /// <summary>Shows the dialog modally and runs <paramref name="act"/> once it is on screen.</summary>
+    private static void WhenShown(Form dialog, Action act)
+    {
+        using Timer timer = new() { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            if (dialog.Visible)
+            {
+                timer.Stop();
+                act();
+            }
+        };
+        timer.Start();
+        dialog.ShowDialog();
+    }
+}
