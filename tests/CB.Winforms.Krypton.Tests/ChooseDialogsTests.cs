@@ -2,13 +2,14 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
+using GallaTor.UI.Core;
 using GallaTor.Winforms.KryptonToolkit.Forms;
 using Krypton.Toolkit;
 using Microsoft.CSharp;
 
 namespace CB.Winforms.Krypton.Tests;
 
-public class ChoosePrinterDialogTests
+public class ChooseDialogsTests
 {
     /// <summary>Opens the dialog in a process that sees no printer; prints the message box seen and CancelPrint.</summary>
     private const string NoPrinterProgram = """
@@ -42,6 +43,54 @@ public class ChoosePrinterDialogTests
             }
         }
         """;
+
+    [Fact]
+    public void OptionsAreListedAndOkWritesTheTicksBackIntoTheCallersElements()
+    {
+        Options options = new("A", "B", "C");
+        options.Elements[0].Checked = true;
+        using ChooseOptionsDialog dialog = new(options);
+        CheckedListBox list = (CheckedListBox)dialog.Controls["cklOptions"];
+        (string, string, object[], bool[])? seen = null;
+
+        WhenShown(dialog, () =>
+        {
+            seen = (dialog.Text, dialog.Controls["label1"].Text, list.Items.Cast<object>().ToArray(),
+                    [list.GetItemChecked(0), list.GetItemChecked(1), list.GetItemChecked(2)]);
+            list.SetItemChecked(0, false);
+            list.SetItemChecked(2, true);
+            ((Button)dialog.Controls["btnOK"]).PerformClick();
+        });
+
+        Assert.Equal(("Options", "Cochez les options", new object[] { "A", "B", "C" }, new[] { true, false, false }), seen);
+        Assert.Equal(new[] { false, false, true }, options.Elements.Select(x => x.Checked));
+        Assert.False(dialog.Cancel);
+    }
+
+    [Fact]
+    public void OkIsEnabledOnlyWhileAnOptionIsTickedAndAnnulerWritesNothing()
+    {
+        Options options = new("A", "B");
+        using ChooseOptionsDialog dialog = new(options);
+        Button ok = (Button)dialog.Controls["btnOK"];
+        Control select = dialog.Controls["multiSelect1"];
+        List<bool> enabled = [];
+
+        WhenShown(dialog, () =>
+        {
+            enabled.Add(ok.Enabled);
+            ((Button)select.Controls.Find("btnSelectAll", true).Single()).PerformClick();
+            enabled.Add(ok.Enabled);
+            ((Button)select.Controls.Find("btnSelectNone", true).Single()).PerformClick();
+            enabled.Add(ok.Enabled);
+            ((Button)select.Controls.Find("btnSelectAll", true).Single()).PerformClick();
+            ((Button)dialog.Controls["btnAnnuler"]).PerformClick();
+        });
+
+        Assert.Equal([false, true, false], enabled);
+        Assert.True(dialog.Cancel);
+        Assert.DoesNotContain(options.Elements, x => x.Checked);
+    }
 
     [Fact]
     public void OkGivesTheChosenPrinterAndKeepsTheDefault()
@@ -114,5 +163,22 @@ public class ChoosePrinterDialogTests
         };
         timer.Start();
         dialog.ShowDialog();
+    }
+
+    private sealed class Options : IUserCheckOptions
+    {
+        public Options(params string[] libelles)
+        {
+            foreach (string libelle in libelles)
+            {
+                Elements.Add(new UserCheckElement { Libelle = libelle });
+            }
+        }
+
+        public string Titre => "Options";
+
+        public string Message => "Cochez les options";
+
+        public UserCheckElementCollection Elements { get; } = new();
     }
 }
