@@ -2,7 +2,7 @@ using GallaTor.Extensions;
 using GallaTor.Windows.Formatters;
 using Krypton.Toolkit;
 using System.ComponentModel;
-using static System.ArgumentNullException;
+using System.Diagnostics;
 using GallaTor.Winforms.KryptonToolkit.Controls.Design;
 using GallaTor.UI.Core;
 
@@ -480,7 +480,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         /// <inheritdoc/>
         protected override void OnValidating(CancelEventArgs e)
         {
-            ThrowIfNull(e);
+            ArgumentNullException.ThrowIfNull(e);
 
             // Programmatic text writes skip validation, so the control never rejects text it
             // produced itself.
