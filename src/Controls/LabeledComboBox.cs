@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using GallaTor.UI.Core;
 using Krypton.Toolkit;
-using static CB_Winforms_Krypton_Controls;
+using static GallaTor.Winforms.KryptonToolkit.Controls.CB_Winforms_Krypton_Controls;
 
 namespace GallaTor.Winforms.KryptonToolkit.Controls
 {

@@ -152,9 +152,9 @@ public sealed partial class PrinterSelector : KryptonUserControl {
     public void SelectDefautPrinter() {
         if (cmbGeneric.Count > 0) {
             // A new PrinterSettings carries the system default printer's name. Assigning it as
-            // Text selects the matching entry.
+            // SelectedValue selects the matching entry.
             var printer = new PrinterSettings();
-            cmbGeneric.Text = printer.PrinterName;
+            cmbGeneric.SelectedValue = printer.PrinterName;
         }
     }
 

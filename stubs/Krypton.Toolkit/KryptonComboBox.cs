@@ -6,6 +6,13 @@ namespace Krypton.Toolkit;
 
 public class KryptonComboBox : ComboBox, ISupportInitialize
 {
+    public KryptonComboBox() => StateCommon = new PaletteComboBoxStates(this);
+
+    /// <summary>Drawn as active even without focus; kept as a value.</summary>
+    public bool AlwaysActive { get; set; } = true;
+
+    public PaletteComboBoxStates StateCommon { get; }
+
     public void BeginInit()
     {
     }
@@ -13,4 +20,10 @@ public class KryptonComboBox : ComboBox, ISupportInitialize
     public void EndInit()
     {
     }
+}
+
+/// <summary>Palette settings of a combo box: those of its edit part.</summary>
+public class PaletteComboBoxStates(Control owner)
+{
+    public PaletteTriple ComboBox { get; } = new(owner);
 }
