@@ -1,3 +1,6 @@
+using System.ComponentModel;
+using GallaTor.Winforms.Core;
+
 namespace GallaTor.Winforms.KryptonToolkit.Controls.Design;
 #nullable disable
 /// <summary>

@@ -1,3 +1,5 @@
+using GallaTor.Winforms.Core;
+
 namespace GallaTor.Winforms.KryptonToolkit.Controls.Design;
 #nullable disable
 /// <summary>
