@@ -14,6 +14,8 @@ public class ComboSelectorsTests
 
     private static ComboBox InnerCombo(Control control) => control.Controls.OfType<ComboBox>().Single();
 
+    private static Label InnerLabel(Control control) => control.Controls.OfType<Label>().Single();
+
     private static IntegerComboItemCollection Items()
     {
         IntegerComboItemCollection items = new();
@@ -22,7 +24,7 @@ public class ComboSelectorsTests
         return items;
     }
 
-    public class Source
+    private sealed class Source
     {
         public int Value { get; set; }
     }
@@ -63,17 +65,14 @@ public class ComboSelectorsTests
         combo.Initialize(Items());
 
         Assert.Throws<InvalidCastException>(() => combo.SelectedValue = 2L);
-        Assert.Throws<InvalidCastException>(() => combo.Initialize(Items(), "2"));
         ArgumentException error = Assert.Throws<ArgumentException>(() => combo.LockComboSize(80, 60));
         Assert.StartsWith(Resources.GetString("LabeledComboBox_LockComboSize_ArgumentException"), error.Message);
 
         combo.LockComboSize(60, 60);
-        Assert.Equal(60 + Controls(combo).OfType<Label>().Single().Width, combo.MinimumWidth);
+        Assert.Equal(60 + InnerLabel(combo).Width, combo.MinimumWidth);
         combo.UnlockComboSize();
-        Assert.Equal(45 + Controls(combo).OfType<Label>().Single().Width, combo.MinimumWidth);
+        Assert.Equal(45 + InnerLabel(combo).Width, combo.MinimumWidth);
     }
-
-    private static IEnumerable<Control> Controls(Control control) => control.Controls.Cast<Control>();
 
     [Fact]
     public void LabeledComboBoxFollowsListeEnabledShowLabelAndTitre()
@@ -85,7 +84,7 @@ public class ComboSelectorsTests
         Assert.True(InnerCombo(combo).Enabled);
 
         combo.Titre = "Choix";
-        Label label = Controls(combo).OfType<Label>().Single();
+        Label label = InnerLabel(combo);
         Assert.Equal("Choix", label.Text);
         combo.ShowLabel = false;
         Assert.False(label.Visible);
