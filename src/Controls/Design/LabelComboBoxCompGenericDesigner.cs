@@ -6,6 +6,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls.Design
     using System.ComponentModel;
     using System.ComponentModel.Design;
     using System.Windows.Forms;
+    using GallaTor.Windows;
     using GallaTor.Winforms.Core;
 
     /// <summary>
