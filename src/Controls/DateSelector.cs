@@ -1,7 +1,6 @@
 using GallaTor.Winforms.KryptonToolkit.Controls.Design;
 using Krypton.Toolkit;
 using System.ComponentModel;
-using static System.ArgumentNullException;
 
 namespace GallaTor.Winforms.KryptonToolkit.Controls
 {
@@ -46,7 +45,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         /// <inheritdoc/>
         protected override void OnDropDown(DateTimePickerDropArgs e)
         {
-            ThrowIfNull(e);
+            ArgumentNullException.ThrowIfNull(e);
 
             base.OnDropDown(e);
             // Assigned after the base call, this overwrites any Cancel set by DropDown handlers in
@@ -57,7 +56,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         /// <inheritdoc/>
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            ThrowIfNull(e);
+            ArgumentNullException.ThrowIfNull(e);
 
             base.OnKeyDown(e);
 
@@ -72,7 +71,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         /// <inheritdoc/>
         protected override void OnKeyUp(KeyEventArgs e)
         {
-            ThrowIfNull(e);
+            ArgumentNullException.ThrowIfNull(e);
 
             base.OnKeyUp(e);
 
