@@ -80,7 +80,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
                 return;
             }
 
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete && ClearOnDeletePressed)
             {
                 // Unchecking is how the value is cleared. Read-only selectors returned above and
                 // keep their date.
