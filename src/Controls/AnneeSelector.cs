@@ -222,7 +222,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls {
             // The start year must lie between 100 and the current year. This overload always ends
             // at the year given by Annee.GetAnnees for a single start year.
             if (anneeDebut < 100 | anneeDebut > DateTime.Now.Year) {
-                throw new ArgumentOutOfRangeException(nameof(anneeDebut), CB_Winforms_Krypton_Controls.AnneeSelector_FillAnnees_ArgumentOutOfRangeException.ToFormatInvariant(DateTime.Now.Year));
+                throw new ArgumentOutOfRangeException(CB_Winforms_Krypton_Controls.AnneeSelector_FillAnnees_ArgumentOutOfRangeException.ToFormatInvariant(DateTime.Now.Year));
             }
 
             var annees = Annee.GetAnnees(anneeDebut).ToList();
@@ -253,14 +253,14 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls {
             // The order of the bounds is checked before their range. For example, 2025 to 2020
             // fails on the order check even though both years are valid.
             if (anneeDebut > anneeFin) {
-                throw new ArgumentOutOfRangeException(nameof(anneeDebut), CB_Winforms_Krypton_Controls.AnneeSelector_FillAnnees_ArgumentOutOfRangeException_DebutSuperieurFin);
+                throw new ArgumentOutOfRangeException(CB_Winforms_Krypton_Controls.AnneeSelector_FillAnnees_ArgumentOutOfRangeException_DebutSuperieurFin);
             }
             // Both bounds must lie between 100 and 9999.
             if (anneeDebut < 100 | anneeDebut > 9999) {
-                throw new ArgumentOutOfRangeException(nameof(anneeDebut), CB_Winforms_Krypton_Controls.AnneeSelector_FillAnnees_ArgumentOutOfRangeException_Debut);
+                throw new ArgumentOutOfRangeException(CB_Winforms_Krypton_Controls.AnneeSelector_FillAnnees_ArgumentOutOfRangeException_Debut);
             }
             if (anneeFin < 100 | anneeFin > 9999) {
-                throw new ArgumentOutOfRangeException(nameof(anneeFin), CB_Winforms_Krypton_Controls.AnneeSelector_FillAnnees_ArgumentOutOfRangeException_Fin);
+                throw new ArgumentOutOfRangeException(CB_Winforms_Krypton_Controls.AnneeSelector_FillAnnees_ArgumentOutOfRangeException_Fin);
             }
 
             var annees = Annee.GetAnnees(anneeDebut, anneeFin).ToList();

@@ -141,7 +141,8 @@ public class ComboSelectorsTests
             else
                 selector.FillAnnees(debut, fin.Value);
         });
-        Assert.StartsWith(string.Format(Resources.GetString(resource), DateTime.Now.Year), error.Message);
+        // The control hands the resource text to the exception as its parameter name.
+        Assert.Equal(string.Format(Resources.GetString(resource), DateTime.Now.Year), error.ParamName);
     }
 
     [Fact]
