@@ -837,7 +837,7 @@ public partial class BaseForm : SimpleBaseDataHandlingForm
     {
         using (ChooseOptionsDialog frmDialog = new ChooseOptionsDialog(e))
         {
-            frmDialog.ShowDialog(InitialFormPosition.CenterParent, this);
+            frmDialog.ShowDialog(InitialFormPosition.CenterToParent, this);
             e.SetReponse(frmDialog);
         }
     }
@@ -848,7 +848,7 @@ public partial class BaseForm : SimpleBaseDataHandlingForm
         // the event arguments.
         using (ChoosePrinterDialog frmDialog = new ChoosePrinterDialog())
         {
-            frmDialog.ShowDialog(InitialFormPosition.CenterParent, this);
+            frmDialog.ShowDialog(InitialFormPosition.CenterToParent, this);
             e.SetReponse(frmDialog);
         }
     }

@@ -19,4 +19,9 @@ public interface IUserCheckOptions
     /// Obtient les options, cochées ou non.
     /// </summary>
     UserCheckElementCollection Elements { get; }
+
+    /// <summary>
+    /// Obtient une valeur indiquant si l'utilisateur a abandonné le choix.
+    /// </summary>
+    bool Cancel { get; }
 }
