@@ -1,3 +1,4 @@
+using System.Drawing.Printing;
 using GallaTor.Data;
 using GallaTor.Objets.Core;
 using GallaTor.UI.Core;
@@ -62,6 +63,146 @@ public class BaseFormTests
         Assert.Equal("bl1 bq2 eq2", form.Log);
     }
 
+    [Fact]
+    public void TheBannerShowsItsTextsAcrossTheFormWidth()
+    {
+        using UIForm form = new() { Width = 600, BanniereTitre = "Clients", BanniereTexte = "Liste des clients", ShowBanniere = true };
+
+        Label title = Find<Label>(form, "LblTitBanniere");
+        Assert.True(Find<Panel>(form, "PanBanniere").Visible);
+        Label text = Find<Label>(form, "LblTxtBanniere");
+        Assert.Equal(("Clients", "Liste des clients"), (title.Text, text.Text));
+        Assert.Equal((78, 78, title.Width), (title.Left, text.Left, text.Width));
+        Assert.InRange(title.Right, 500, form.ClientSize.Width);
+
+        form.ShowBanniere = false;
+        Assert.False(Find<Panel>(form, "PanBanniere").Visible);
+    }
+
+    [Fact]
+    public void TheStatusStripNamesTheFormOnceLoaded()
+    {
+        using UIForm form = new(name: "FrmClients");
+
+        Assert.Contains("FrmClients", form.Item("StatusFormName").Text);
+    }
+
+    [Fact]
+    public void StatusRequestsShowThePaddedMessageWithItsIconAndAreCleared()
+    {
+        Model model = new();
+        using UIForm form = new(model);
+        ToolStripItem info = form.Item("StatusInfo");
+
+        model.Raise(new StatusSetInfoEventArgs(FormIcons.Sablier, "Chargement de {0} lignes", false, 12));
+        Assert.Equal("  Chargement de 12 lignes   ", info.Text);
+        Assert.Equal(new Size(32, 32), info.Image.Size);
+
+        model.Raise(new StatusSetInfoEventArgs(FormIcons.NonDefini, "Prêt", true));
+        Assert.Null(info.Image);
+
+        model.ClearStatus();
+        Assert.Equal(string.Empty, info.Text);
+    }
+
+    [Theory]
+    [InlineData(true, 5, 5)]
+    [InlineData(true, 10, 10)]
+    [InlineData(true, 11, 0)]
+    [InlineData(true, -1, 0)]
+    [InlineData(false, 5, 0)]
+    public void ProgressRequestsMoveTheBarOnlyWithinItsRange(bool initialise, int valeur, int expected)
+    {
+        Model model = new();
+        using UIForm form = new(model);
+
+        if (initialise)
+        {
+            model.Raise(new ProgressBarInitializeEventArgs(10));
+        }
+
+        model.Raise(new ProgressBarSetValueEventArgs(valeur));
+
+        Assert.Equal((initialise, expected), (form.Bar.Visible, form.Bar.Value));
+    }
+
+    [Theory]
+    [InlineData("bl1 dl1", "el1")]
+    [InlineData("bq1", "eq1")]
+    [InlineData("bq1", "xq1")]
+    [InlineData("bl1 dl1", "")]
+    public void AProcessShowsTheHourglassAndEverythingIsResetAtItsEnd(string running, string end)
+    {
+        Model model = new();
+        using UIForm form = new(model);
+
+        model.Raise(running);
+        model.Raise(new StatusSetInfoEventArgs(FormIcons.Processing, "Traitement", false));
+        Assert.Equal(Cursors.WaitCursor, form.Cursor);
+        Assert.Equal(running.StartsWith("bl") ? 5 : 0, form.Bar.Value);
+
+        if (end.Length == 0)
+        {
+            form.Disconnect(model);
+        }
+        else
+        {
+            model.Raise(end);
+        }
+
+        Assert.Equal((Cursors.Default, false, 0, string.Empty), (form.Cursor, form.Bar.Visible, form.Bar.Value, form.Item("StatusInfo").Text));
+    }
+
+    [Fact]
+    public void AnOptionsRequestOpensTheDialogAndGetsItsAnswerBack()
+    {
+        Model model = new();
+        using UIForm form = new(model);
+        UserCheckElementCollection elements = new() { new UserCheckElement { Libelle = "Nom" }, new UserCheckElement { Libelle = "Ville" } };
+        ChooseOptionsEventArgs request = new("Colonnes", "Colonnes à exporter", elements);
+        WhenShown<ChooseOptionsDialog>(dialog =>
+        {
+            CheckedListBox options = Find<CheckedListBox>(dialog, "cklOptions");
+            options.SetItemChecked(1, true);
+            options.SelectedIndex = 1;
+            Find<Button>(dialog, "btnOK").PerformClick();
+        });
+
+        model.Raise(request);
+
+        Assert.Equal((false, false, true), (request.Cancel, elements[0].Checked, elements[1].Checked));
+    }
+
+    [Fact]
+    public void APrinterRequestOpensTheDialogAndGetsTheChosenPrinterBack()
+    {
+        Model model = new();
+        using UIForm form = new(model);
+        ChoosePrinterEventArgs request = new();
+        string defaut = new PrinterSettings().PrinterName;
+        WhenShown<ChoosePrinterDialog>(dialog => Find<Button>(dialog, "btnOK").PerformClick());
+
+        model.Raise(request);
+
+        Assert.Equal((false, defaut, defaut), (request.CancelPrint, request.NewPrinter, request.OldPrinter));
+    }
+
+    [Fact]
+    public void APrintPreviewRequestShowsTheDocumentAtFullSizeAndIsHandled()
+    {
+        Model model = new();
+        using UIForm form = new(model);
+        using PrintDocument document = new();
+        GdiPrintPreviewEventArgs request = new(document);
+        (PrintDocument Document, double Zoom)? shown = null;
+        WhenShown<PrintPreviewDialog>(dialog => shown = (dialog.Document, dialog.PrintPreviewControl.Zoom));
+
+        model.Raise(request);
+
+        Assert.Equal((document, 1d), shown);
+        Assert.True(request.Handled);
+    }
+
     /// <summary>
     /// Builds the data event a token names: "bq", "eq", "xq" (begin, end, error of a query), "bl", "dl", "el"
     /// (begin, progress, end of a load), followed by the process number.
@@ -80,6 +221,36 @@ public class BaseFormTests
         };
     }
 
+    /// <summary>
+    /// Runs the action on the first visible form of the given type, once the modal loop that shows it runs,
+    /// then closes that form if the action left it open.
+    /// </summary>
+    private static void WhenShown<T>(Action<T> action)
+        where T : Form
+    {
+        Timer timer = new() { Interval = 50 };
+        timer.Tick += (_, _) =>
+        {
+            T? form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+            if (form is not null)
+            {
+                timer.Dispose();
+                try
+                {
+                    action(form);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        };
+        timer.Start();
+    }
+
+    private static T Find<T>(Control parent, string name)
+        where T : Control => (T)parent.Controls.Find(name, true).Single();
+
     private static Guid Id(int n) => new(n, 0, 0, new byte[8]);
 
     private static string Token(string prefix, Guid id) => prefix + BitConverter.ToInt32(id.ToByteArray(), 0);
@@ -90,17 +261,54 @@ public class BaseFormTests
         {
             foreach (string token in events.Split(' '))
             {
-                switch (Parse(token).Args)
-                {
-                    case BeginExecQueryEventArgs e: OnBeginExecQuery(e); break;
-                    case EndExecQueryEventArgs e: OnEndExecQuery(e); break;
-                    case ExecQueryErrorEventArgs e: OnExecQueryError(e); break;
-                    case BeginLoadDataEventArgs e: OnBeginLoadData(e); break;
-                    case DataLoadingEventArgs e: OnDataLoading(e); break;
-                    case EndLoadDataEventArgs e: OnEndLoadData(e); break;
-                }
+                Raise(Parse(token).Args);
             }
         }
+
+        public void ClearStatus() => OnUIStatusClearInfo(EventArgs.Empty);
+
+        public void Raise(EventArgs args)
+        {
+            switch (args)
+            {
+                case BeginExecQueryEventArgs e: OnBeginExecQuery(e); break;
+                case EndExecQueryEventArgs e: OnEndExecQuery(e); break;
+                case ExecQueryErrorEventArgs e: OnExecQueryError(e); break;
+                case BeginLoadDataEventArgs e: OnBeginLoadData(e); break;
+                case DataLoadingEventArgs e: OnDataLoading(e); break;
+                case EndLoadDataEventArgs e: OnEndLoadData(e); break;
+                case StatusSetInfoEventArgs e: OnUIStatusSetInfo(e); break;
+                case ProgressBarInitializeEventArgs e: OnUIProgressBarInitialize(e); break;
+                case ProgressBarSetValueEventArgs e: OnUIProgressBarSetValue(e); break;
+                case ChooseOptionsEventArgs e: OnUIChooseOptionsUI(e); break;
+                case ChoosePrinterEventArgs e: OnUIChoosePrinterUI(e); break;
+                case GdiPrintPreviewEventArgs e: OnUIGdiPrintPreviewUI(e); break;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A shown form with its status strip: a status strip item reports itself visible only on a visible strip.
+    /// </summary>
+    private sealed class UIForm : BaseForm
+    {
+        public UIForm(NetFxUIModel? model = null, string name = "BaseForm")
+        {
+            Name = name;
+            ShowStatusStrip = true;
+            if (model is not null)
+            {
+                ConnectBaseFormEvents(model);
+            }
+
+            Show();
+        }
+
+        public ToolStripProgressBar Bar => (ToolStripProgressBar)Item("StatusPrgBar");
+
+        public void Disconnect(NetFxUIModel model) => DisconnectBaseFormEvents(model);
+
+        public ToolStripItem Item(string name) => Find<StatusStrip>(this, "statusBar").Items[name];
     }
 
     private sealed class TrackingForm : SimpleBaseDataHandlingForm

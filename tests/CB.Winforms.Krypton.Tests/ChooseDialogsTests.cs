@@ -180,5 +180,7 @@ public class ChooseDialogsTests
         public string Message => "Cochez les options";
 
         public UserCheckElementCollection Elements { get; } = new();
+
+        public bool Cancel => true;
     }
 }
