@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using GallaTor.Winforms.Core;
-using GallaTor.Winforms.KryptonToolkit.Forms;
 
 namespace Demo;
 
@@ -11,7 +10,7 @@ internal static class Program
     private static void Main()
     {
         Application.EnableVisualStyles();
-        using SimpleBaseForm form = new() { Text = "CB.Winforms.Krypton" };
+        using DemoForm form = new();
         form.ShowDialog(InitialFormPosition.CenterScreen);
     }
 }
