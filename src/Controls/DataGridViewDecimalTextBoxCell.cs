@@ -210,6 +210,8 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             // another cell.
             if (dataGridView.EditingControl is DecimalTextBox decimalTextBox)
             {
+                decimalTextBox.ValidationError -= HandleValidationError;
+                decimalTextBox.Validated -= HandleValidated;
                 if (decimalTextBox.Controls[0] is Krypton.Toolkit.KryptonTextBox textBoxEditingControl)
                 {
                     textBoxEditingControl.ClearUndo();
@@ -236,6 +238,8 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
                 ctl.ShowZero = ShowZero;
                 ctl.MaximumDecimales = MaximumDecimales;
                 ctl.MaxLength = MaxLength;
+                ctl.ValidationError += HandleValidationError;
+                ctl.Validated += HandleValidated;
 
                 decimal valeur = decimal.Zero;
                 // If the formatted value is null, TryParse is skipped and valeur stays zero. Text

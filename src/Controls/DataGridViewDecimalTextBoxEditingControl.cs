@@ -27,7 +27,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 
         #region Public Properties (6)
 
-        public virtual DataGridView EditingControlDataGridView
+        public virtual System.Windows.Forms.DataGridView EditingControlDataGridView
         {
             get
             {
@@ -90,7 +90,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         /// </summary>
         public virtual bool RepositionEditingControlOnValueChange => false;
         #endregion
-        private DataGridView _dataGridViewControl;
+        private System.Windows.Forms.DataGridView _dataGridViewControl;
         private bool _valueChanged;
         private int _rowIndex;
         #region Public Methods (4)

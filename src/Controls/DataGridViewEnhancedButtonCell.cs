@@ -1,7 +1,6 @@
 using Krypton.Toolkit;
 using System.Drawing;
 using System.Windows.Forms;
-using static System.ArgumentNullException;
 
 namespace GallaTor.Winforms.KryptonToolkit.Controls
 {
@@ -65,8 +64,8 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             DataGridViewAdvancedBorderStyle advancedBorderStyle,
             DataGridViewPaintParts paintParts)
         {
-            ThrowIfNull(graphics);
-            ThrowIfNull(cellStyle);
+            ArgumentNullException.ThrowIfNull(graphics);
+            ArgumentNullException.ThrowIfNull(cellStyle);
             if (cellBounds == default)
             {
                 throw new ArgumentNullException(nameof(cellBounds));
