@@ -1,0 +1,378 @@
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Resources;
+using GallaTor.UI.Core;
+using GallaTor.Winforms.KryptonToolkit.Controls;
+using Krypton.Toolkit;
+using Grid = GallaTor.Winforms.KryptonToolkit.Controls.DataGridView;
+
+namespace CB.Winforms.Krypton.Tests;
+
+public class DataGridViewTests
+{
+    private static readonly ResourceManager Resources = new("GallaTor.Winforms.KryptonToolkit.Controls.CB.Winforms.Krypton.Controls", typeof(Grid).Assembly);
+
+    [Fact]
+    public void CellStylesAreTheDefaultAndAlternatingOnes()
+    {
+        using Grid grid = new();
+        Assert.Equal(Color.FromArgb(181, 215, 254), grid.DefaultCellStyle.BackColor);
+        Assert.Equal(Color.White, grid.AlternatingRowsDefaultCellStyle.BackColor);
+    }
+
+    [Theory]
+    [InlineData(FieldVisualType.CheckBox, typeof(DataGridViewCheckBoxColumn))]
+    [InlineData(FieldVisualType.ComboBox, typeof(DataGridViewComboBoxColumn))]
+    [InlineData(FieldVisualType.DateEdit, typeof(KryptonDataGridViewDateTimePickerColumn))]
+    [InlineData(FieldVisualType.Image, typeof(DataGridViewImageColumn))]
+    [InlineData(FieldVisualType.Icon, typeof(DataGridViewIconColumn))]
+    [InlineData(FieldVisualType.NumericEdit, typeof(DataGridViewDecimalTextBoxColumn))]
+    [InlineData(FieldVisualType.TextEdit, typeof(DataGridViewTextBoxColumn))]
+    public void GenerateColumnsBuildsTheColumnOfEachVisualType(FieldVisualType visualType, Type columnType)
+    {
+        using Grid grid = new();
+        grid.GenerateColumns([new DataFieldInfo { FieldVisualType = visualType, DataMember = "Champ", Titre = "Titre", ReadOnly = true }]);
+
+        DataGridViewColumn column = Assert.Single(grid.Columns.Cast<DataGridViewColumn>());
+        Assert.IsType(columnType, column);
+        Assert.Equal(("col_Champ", "Titre", "Champ", true), (column.Name, column.HeaderText, column.DataPropertyName, column.ReadOnly));
+    }
+
+    [Fact]
+    public void GenerateColumnsBindsTheComboToIdAndDescription()
+    {
+        using Grid grid = new();
+        var source = new[] { new { Id = 1, Description = "Un" } };
+        grid.GenerateColumns([new DataFieldInfo { FieldVisualType = FieldVisualType.ComboBox, ComboDataSource = source }]);
+
+        var column = (DataGridViewComboBoxColumn)grid.Columns[0];
+        Assert.Equal((source, "Id", "Description"), (column.DataSource, column.ValueMember, column.DisplayMember));
+    }
+
+    [Theory]
+    [InlineData(40, FieldSortMode.Automatic, FieldColorStyle.Parrain, DataGridViewAutoSizeColumnMode.None, DataGridViewColumnSortMode.Automatic, 235, 215, 255)]
+    [InlineData(0, FieldSortMode.NotSortable, FieldColorStyle.SalarieReadOnly, DataGridViewAutoSizeColumnMode.None, DataGridViewColumnSortMode.NotSortable, 224, 224, 224)]
+    [InlineData(-1, FieldSortMode.Numeric, FieldColorStyle.Automatic, DataGridViewAutoSizeColumnMode.Fill, DataGridViewColumnSortMode.Programmatic, 181, 215, 254)]
+    public void GenerateColumnsSetsWidthSortModeAndColour(int width, FieldSortMode sortMode, FieldColorStyle colorStyle,
+        DataGridViewAutoSizeColumnMode autoSize, DataGridViewColumnSortMode expectedSort, int r, int g, int b)
+    {
+        using Grid grid = new();
+        grid.GenerateColumns([new DataFieldInfo { Width = width, SortMode = sortMode, ColorStyle = colorStyle }]);
+
+        DataGridViewColumn column = grid.Columns[0];
+        Assert.Equal((autoSize, expectedSort, Color.FromArgb(r, g, b)), (column.AutoSizeMode, column.SortMode, column.DefaultCellStyle.BackColor));
+        if (width >= 0) Assert.Equal((width, width), (column.Width, column.MinimumWidth));
+    }
+
+    [Fact]
+    public void GenerateColumnsRejectsAnUnknownSortMode()
+    {
+        using Grid grid = new();
+        var error = Assert.Throws<InvalidOperationException>(() => grid.GenerateColumns([new DataFieldInfo { SortMode = (FieldSortMode)42 }]));
+        Assert.Equal(string.Format(CultureInfo.InvariantCulture, Resources.GetString("DataGridView_GenerateColumns_InvalidOperationException"), 42), error.Message);
+    }
+
+    [Fact]
+    public void ContextMenuExportsTheVisibleCellsToCsv()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        grid.Columns.Add("Nom", "Nom");
+        grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "Actif", HeaderText = "Actif" });
+        grid.Columns.Add("Cache", "Cache");
+        grid.Columns["Cache"].Visible = false;
+        grid.Rows.Add("a;b", true, "x");
+        grid.Rows.Add("1\u00a0000", false, "y");
+        string path = Path.Combine(Path.GetTempPath(), $"{Guid.NewGuid()}.csv");
+        File.WriteAllText(path, "ancien contenu");
+
+        List<string> messages = AnswerDialogs(form, path, () => ClickMenuItem(RightClick(grid), 0));
+
+        string vrai = Resources.GetString("DataGridView_ExportFichierCsv_Vrai"), faux = Resources.GetString("DataGridView_ExportFichierCsv_Faux");
+        Assert.Equal($"Nom;Actif;{Environment.NewLine}a¤b;{vrai};{Environment.NewLine}1000;{faux};", File.ReadAllText(path));
+        Assert.Single(messages);
+        File.Delete(path);
+    }
+
+    [Fact]
+    public void ExportIsEnabledOnlyWhileTheGridHasRows()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        grid.Columns.Add("Nom", "Nom");
+        Assert.False(MenuItems(RightClick(grid)).Single().Enabled);
+
+        grid.Rows.Add("a");
+        Assert.True(MenuItems(RightClick(grid)).Single().Enabled);
+        grid.Rows.RemoveAt(0);
+        Assert.False(MenuItems(TopLeftClick(grid)).Single().Enabled);
+    }
+
+    [Fact]
+    public void CallerHeadingsAndItemsJoinTheMenusUntilTheyAreReset()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        int runs = 0;
+        using KryptonCommand command = new() { Text = "Action" };
+        command.Execute += (_, _) => runs++;
+        grid.ContextAddHeading("Autres");
+        grid.ContextAddMenuItems(Items(command));
+        grid.TopLeftAddMenuItems(Items(new KryptonCommand { Text = "Coin", Enabled = false }));
+
+        ContextMenuStrip menu = RightClick(grid);
+        Assert.Equal("Autres", menu.Items[2].Text);
+        ClickMenuItem(menu, 1);
+        Assert.Equal(1, runs);
+        Assert.False(MenuItems(TopLeftClick(grid))[1].Enabled);
+
+        grid.ResetMenuContextuel();
+        grid.ResetTopLeftMenu();
+        Assert.Single(MenuItems(RightClick(grid)));
+        Assert.Single(MenuItems(TopLeftClick(grid)));
+    }
+
+    [Fact]
+    public void DisabledMenusShowNothing()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        Assert.NotEmpty(grid.TopLeftHeaderCell.ToolTipText);
+
+        grid.DisableContextMenu = true;
+        grid.DisableTopLeftMenu = true;
+
+        Assert.Null(ShownMenu(() => Invoke(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0))));
+        Assert.Null(ShownMenu(() => Invoke(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(-1, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)))));
+        Assert.Empty(grid.TopLeftHeaderCell.ToolTipText);
+    }
+
+    [Fact]
+    public void HideOuterBordersShowsOrHidesTheFourEdges()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        string[] edges = ["kbdTop", "kbdRight", "kbdBottom", "kbdLeft"];
+        Assert.All(edges, name => Assert.True(grid.Controls[name].Visible));
+
+        grid.HideOuterBorders = true;
+        Assert.All(edges, name => Assert.False(grid.Controls[name].Visible));
+
+        grid.HideOuterBorders = false;
+        Assert.All(edges, name => Assert.True(grid.Controls[name].Visible));
+        Assert.Equal(grid.DataGridViewRectangle.Width - 1, grid.Controls["kbdRight"].Left);
+    }
+
+    [Fact]
+    public void KeysTypedInTheEditorReachTheGrid()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        grid.Columns.Add("Nom", "Nom");
+        grid.Rows.Add("a");
+        List<Keys> keys = [];
+        grid.KeyDown += (_, e) => keys.Add(e.KeyCode);
+        grid.CurrentCell = grid[0, 0];
+
+        Assert.True(grid.BeginEdit(true));
+        Invoke(grid.EditingControl, "OnKeyDown", new KeyEventArgs(Keys.A));
+        grid.EndEdit();
+        Assert.True(grid.BeginEdit(true));
+        Invoke(grid.EditingControl, "OnKeyDown", new KeyEventArgs(Keys.B));
+
+        Assert.Equal([Keys.A, Keys.B], keys);
+    }
+
+    [Fact]
+    public void DecimalColumnLimitsReachEveryRowAndNewRows()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        DataGridViewDecimalTextBoxColumn column = new();
+        grid.Columns.Add(column);
+        grid.Rows.Add(2);
+
+        column.MinimumValue = -5;
+        column.MaximumValue = 100;
+        column.MaximumDecimales = 2;
+        column.MaxLength = 8;
+        column.ShowZero = false;
+        grid.Rows.Add(0m);
+
+        Assert.All(grid.Rows.Cast<DataGridViewRow>().Select(row => (DataGridViewDecimalTextBoxCell)row.Cells[0]),
+            cell => Assert.Equal((-5m, 100m, 2, 8, false), (cell.MinimumValue, cell.MaximumValue, cell.MaximumDecimales, cell.MaxLength, cell.ShowZero)));
+        Assert.Equal(string.Empty, grid[0, 2].FormattedValue);
+    }
+
+    [Fact]
+    public void EditingADecimalCellFollowsItsLimitsAndShowsTheErrorOnTheCell()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+        try
+        {
+            using Form form = ShowGrid(out Grid grid);
+            grid.Columns.Add(new DataGridViewDecimalTextBoxColumn { MaximumValue = 100, MaximumDecimales = 1 });
+            grid.Rows.Add(12.5m);
+            grid.CurrentCell = grid[0, 0];
+
+            Assert.True(grid.BeginEdit(true));
+            var editor = Assert.IsType<DataGridViewDecimalTextBoxEditingControl>(grid.EditingControl);
+            Assert.Equal((100m, 1, 12.5m), (editor.MaximumValue, editor.MaximumDecimales, editor.Value));
+            TextBox text = (TextBox)editor.Controls[0];
+            text.Text = "150";
+            Assert.NotEmpty(grid[0, 0].ErrorText);
+            text.Text = "42,5";
+            Invoke(editor, "OnKeyPress", new KeyPressEventArgs('5'));
+            Assert.Empty(grid[0, 0].ErrorText);
+
+            Assert.True(grid.EndEdit());
+            Assert.Equal(42.5m, grid[0, 0].Value);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+    }
+
+    [Theory]
+    [InlineData(Keys.D7, true)]
+    [InlineData(Keys.NumPad3, true)]
+    [InlineData(Keys.Subtract, true)]
+    [InlineData(Keys.OemMinus, true)]
+    [InlineData(Keys.A, false)]
+    [InlineData(Keys.D7 | Keys.Shift, false)]
+    public void DigitsAndMinusStartADecimalEdit(Keys key, bool expected) =>
+        Assert.Equal(expected, new DataGridViewDecimalTextBoxCell().KeyEntersEditMode(new KeyEventArgs(key)));
+
+    [Fact]
+    public void IconCellsShowTheIconOfTheirIndexFromTheColumnSet()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        DataGridViewIconColumn column = new();
+        grid.Columns.Add(column);
+        grid.Rows.Add(BasicIcons.Ok);
+        grid.Rows.Add(-1);
+        Assert.NotNull(grid[0, 0].FormattedValue);
+        Assert.Null(grid[0, 1].FormattedValue);
+
+        Assert.Throws<ArgumentNullException>(() => column.DefineIconSet(null!));
+        column.DefineIconSet(new TestIconSet());
+        column.DefaultIconIndex = 7;
+        var copy = (DataGridViewIconColumn)column.Clone();
+        grid.Columns.Add(copy);
+        grid.Rows.Add(BasicIcons.Ok, null);
+
+        Assert.Null(grid[0, 0].FormattedValue);
+        Assert.NotNull(grid[1, 2].FormattedValue);
+        Assert.Equal(7, copy.DefaultIconIndex);
+    }
+
+    [Fact]
+    public void EnhancedButtonsDrawDisabledOrNothingAndKeepTheirFlagsOnNewRows()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        DataGridViewEnhancedButtonColumn column = new() { Text = "Go", UseColumnTextForButtonValue = true, Width = 80 };
+        ((DataGridViewEnhancedButtonCell)column.CellTemplate).ButtonVisible = false;
+        grid.Columns.Add(column);
+        grid.Rows.Add(3);
+        var cells = grid.Rows.Cast<DataGridViewRow>().Select(row => (DataGridViewEnhancedButtonCell)row.Cells[0]).ToList();
+        Assert.All(cells, cell => Assert.False(cell.ButtonVisible));
+
+        cells[0].ButtonVisible = cells[1].ButtonVisible = true;
+        cells[1].Enabled = false;
+        using Bitmap shot = new(grid.Width, grid.Height);
+        grid.DrawToBitmap(shot, new Rectangle(Point.Empty, grid.Size));
+
+        var colours = Enumerable.Range(0, 3).Select(row => CellColours(shot, grid.GetCellDisplayRectangle(0, row, false))).ToList();
+        Assert.DoesNotContain(SystemColors.GrayText.ToArgb(), colours[0]);
+        Assert.Contains(SystemColors.GrayText.ToArgb(), colours[1]);
+        Assert.Single(colours[2]);
+    }
+
+    private static HashSet<int> CellColours(Bitmap shot, Rectangle cell)
+    {
+        HashSet<int> colours = [];
+        for (int x = cell.Left + 3; x < cell.Right - 3; x++)
+            for (int y = cell.Top + 3; y < cell.Bottom - 3; y++)
+                colours.Add(shot.GetPixel(x, y).ToArgb());
+        return colours;
+    }
+
+    private sealed class TestIconSet : BaseBitmapSet
+    {
+        public TestIconSet() : base(BitmapSetSize.Small) => AddIcon(7, SystemIcons.Information);
+    }
+
+    private static Form ShowGrid(out Grid grid)
+    {
+        Form form = new() { Size = new Size(400, 300), ShowInTaskbar = false };
+        grid = new Grid { Dock = DockStyle.Fill, AllowUserToAddRows = false };
+        form.Controls.Add(grid);
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    private static KryptonContextMenuItems Items(KryptonCommand command)
+    {
+        KryptonContextMenuItems items = new();
+        items.Items.Add(new KryptonContextMenuItem(command.Text) { KryptonCommand = command });
+        return items;
+    }
+
+    private static ContextMenuStrip RightClick(Grid grid) =>
+        ShownMenu(() => Invoke(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0))) ?? throw new InvalidOperationException("Aucun menu");
+
+    private static ContextMenuStrip TopLeftClick(Grid grid) =>
+        ShownMenu(() => Invoke(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(-1, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)))) ?? throw new InvalidOperationException("Aucun menu");
+
+    private static List<ToolStripMenuItem> MenuItems(ContextMenuStrip menu)
+    {
+        List<ToolStripMenuItem> items = menu.Items.OfType<ToolStripMenuItem>().ToList();
+        menu.Close();
+        return items;
+    }
+
+    private static void ClickMenuItem(ContextMenuStrip menu, int index)
+    {
+        ToolStripMenuItem item = menu.Items.OfType<ToolStripMenuItem>().ElementAt(index);
+        menu.Close();
+        item.PerformClick();
+    }
+
+    private static void Invoke(Control control, string method, EventArgs e) =>
+        control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, [e.GetType()], null)!.Invoke(control, [e]);
+
+    /// <summary>The context menu strip shown by the action, found among Mono's tool strips.</summary>
+    private static ContextMenuStrip? ShownMenu(Action action)
+    {
+        var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static)!.GetValue(null);
+        HashSet<object> before = [.. strips.Select(w => w.Target).OfType<ContextMenuStrip>().Where(s => s.Visible)];
+        action();
+        return strips.Select(w => w.Target).OfType<ContextMenuStrip>().LastOrDefault(s => s.Visible && !before.Contains(s));
+    }
+
+    /// <summary>Runs the action, answering the save dialog with the path and closing each message box; gives the closed boxes' titles.</summary>
+    private static List<string> AnswerDialogs(Form owner, string path, Action action)
+    {
+        List<string> messages = [];
+        HashSet<Form> answered = [];
+        using Timer timer = new() { Interval = 100 };
+        timer.Tick += (_, _) =>
+        {
+            Form? dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != owner && f.Visible && !answered.Contains(f));
+            if (dialog is null) return;
+            answered.Add(dialog);
+            if (AllControls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text == "export.csv") is { } fileName)
+            {
+                fileName.Text = path;
+                ((Button)dialog.AcceptButton).PerformClick();
+                return;
+            }
+
+            messages.Add(dialog.Text);
+            dialog.Close();
+        };
+        timer.Start();
+        action();
+        return messages;
+    }
+
+    private static IEnumerable<Control> AllControls(Control parent) =>
+        parent.Controls.Cast<Control>().SelectMany(c => AllControls(c).Prepend(c));
+}
