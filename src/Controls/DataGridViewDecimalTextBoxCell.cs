@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Reflection;
 using System.Windows.Forms;
 using GallaTor.Extensions;
 using GallaTor.UI.Core;
@@ -229,6 +230,10 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Under Mono the base call puts its own text box in place of the EditType control: the
+            // decimal editor is put back.
+            if (DataGridView.EditingControl is not DataGridViewDecimalTextBoxEditingControl)
+                typeof(System.Windows.Forms.DataGridView).GetProperty("EditingControlInternal", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(DataGridView, new DataGridViewDecimalTextBoxEditingControl());
 
             if (DataGridView.EditingControl is DecimalTextBox ctl)
             {
@@ -282,6 +287,15 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             }
 
             return false;
+        }
+
+        public override void PositionEditingControl(bool setLocation, bool setSize, Rectangle cellBounds, Rectangle cellClip, DataGridViewCellStyle cellStyle,
+            bool singleVerticalBorderAdded, bool singleHorizontalBorderAdded, bool isFirstDisplayedColumn, bool isFirstDisplayedRow)
+        {
+            base.PositionEditingControl(setLocation, setSize, cellBounds, cellClip, cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded, isFirstDisplayedColumn, isFirstDisplayedRow);
+            // Under Mono the decimal editor lies on the grid itself, which the base call leaves in place.
+            if (DataGridView.EditingControl.Parent == DataGridView)
+                DataGridView.EditingControl.Bounds = GetAdjustedEditingControlBounds(cellBounds, cellStyle);
         }
 
         public override string ToString()

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using GallaTor.UI.Core;
-using static System.ArgumentNullException;
 
 namespace GallaTor.Winforms.KryptonToolkit.Controls
 {

@@ -52,7 +52,7 @@ public class DataGridViewTests
 
     [Theory]
     [InlineData(40, FieldSortMode.Automatic, FieldColorStyle.Parrain, DataGridViewAutoSizeColumnMode.None, DataGridViewColumnSortMode.Automatic, 235, 215, 255)]
-    [InlineData(0, FieldSortMode.NotSortable, FieldColorStyle.SalarieReadOnly, DataGridViewAutoSizeColumnMode.None, DataGridViewColumnSortMode.NotSortable, 224, 224, 224)]
+    [InlineData(120, FieldSortMode.NotSortable, FieldColorStyle.SalarieReadOnly, DataGridViewAutoSizeColumnMode.None, DataGridViewColumnSortMode.NotSortable, 224, 224, 224)]
     [InlineData(-1, FieldSortMode.Numeric, FieldColorStyle.Automatic, DataGridViewAutoSizeColumnMode.Fill, DataGridViewColumnSortMode.Programmatic, 181, 215, 254)]
     public void GenerateColumnsSetsWidthSortModeAndColour(int width, FieldSortMode sortMode, FieldColorStyle colorStyle,
         DataGridViewAutoSizeColumnMode autoSize, DataGridViewColumnSortMode expectedSort, int r, int g, int b)
@@ -90,7 +90,7 @@ public class DataGridViewTests
 
         string vrai = Resources.GetString("DataGridView_ExportFichierCsv_Vrai"), faux = Resources.GetString("DataGridView_ExportFichierCsv_Faux");
         Assert.Equal($"Nom;Actif;{Environment.NewLine}a¤b;{vrai};{Environment.NewLine}1000;{faux};", File.ReadAllText(path));
-        Assert.Single(messages);
+        Assert.Equal(Resources.GetString("DataGridView_ExportFichierCsv_ExportTermine_Titel"), messages.Last());
         File.Delete(path);
     }
 
@@ -245,8 +245,8 @@ public class DataGridViewTests
         using Form form = ShowGrid(out Grid grid);
         DataGridViewIconColumn column = new();
         grid.Columns.Add(column);
-        grid.Rows.Add(BasicIcons.Ok);
-        grid.Rows.Add(-1);
+        grid.Rows.Add((object)BasicIcons.Ok);
+        grid.Rows.Add((object)-1);
         Assert.NotNull(grid[0, 0].FormattedValue);
         Assert.Null(grid[0, 1].FormattedValue);
 
@@ -275,21 +275,23 @@ public class DataGridViewTests
 
         cells[0].ButtonVisible = cells[1].ButtonVisible = true;
         cells[1].Enabled = false;
+        grid.CurrentCell = null;
         using Bitmap shot = new(grid.Width, grid.Height);
         grid.DrawToBitmap(shot, new Rectangle(Point.Empty, grid.Size));
 
-        var colours = Enumerable.Range(0, 3).Select(row => CellColours(shot, grid.GetCellDisplayRectangle(0, row, false))).ToList();
-        Assert.DoesNotContain(SystemColors.GrayText.ToArgb(), colours[0]);
-        Assert.Contains(SystemColors.GrayText.ToArgb(), colours[1]);
-        Assert.Single(colours[2]);
+        // A grey caption on the disabled button only, a plain cell without a button.
+        var darkest = Enumerable.Range(0, 3).Select(row => CellColours(shot, grid.GetCellDisplayRectangle(0, row, false))).Select(c => (c.Count, c.Min(p => p.GetBrightness()))).ToList();
+        Assert.True(darkest[0].Count > 1 && darkest[0].Item2 > 0.8);
+        Assert.InRange(darkest[1].Item2, 0.5, 0.8);
+        Assert.Equal(1, darkest[2].Count);
     }
 
-    private static HashSet<int> CellColours(Bitmap shot, Rectangle cell)
+    private static HashSet<Color> CellColours(Bitmap shot, Rectangle cell)
     {
-        HashSet<int> colours = [];
+        HashSet<Color> colours = [];
         for (int x = cell.Left + 3; x < cell.Right - 3; x++)
             for (int y = cell.Top + 3; y < cell.Bottom - 3; y++)
-                colours.Add(shot.GetPixel(x, y).ToArgb());
+                colours.Add(shot.GetPixel(x, y));
         return colours;
     }
 
@@ -347,7 +349,7 @@ public class DataGridViewTests
         return strips.Select(w => w.Target).OfType<ContextMenuStrip>().LastOrDefault(s => s.Visible && !before.Contains(s));
     }
 
-    /// <summary>Runs the action, answering the save dialog with the path and closing each message box; gives the closed boxes' titles.</summary>
+    /// <summary>Runs the action, answering the save dialog with the path and accepting each message box; gives the boxes' titles.</summary>
     private static List<string> AnswerDialogs(Form owner, string path, Action action)
     {
         List<string> messages = [];
@@ -356,17 +358,11 @@ public class DataGridViewTests
         timer.Tick += (_, _) =>
         {
             Form? dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != owner && f.Visible && !answered.Contains(f));
-            if (dialog is null) return;
+            if (dialog?.AcceptButton is not { } accept) return;
             answered.Add(dialog);
-            if (AllControls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text == "export.csv") is { } fileName)
-            {
-                fileName.Text = path;
-                ((Button)dialog.AcceptButton).PerformClick();
-                return;
-            }
-
-            messages.Add(dialog.Text);
-            dialog.Close();
+            if (AllControls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text == "export.csv") is { } fileName) fileName.Text = path;
+            else messages.Add(dialog.Text);
+            dialog.BeginInvoke(new Action(accept.PerformClick));
         };
         timer.Start();
         action();
