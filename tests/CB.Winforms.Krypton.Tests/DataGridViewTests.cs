@@ -32,22 +32,13 @@ public class DataGridViewTests
     public void GenerateColumnsBuildsTheColumnOfEachVisualType(FieldVisualType visualType, Type columnType)
     {
         using Grid grid = new();
-        grid.GenerateColumns([new DataFieldInfo { FieldVisualType = visualType, DataMember = "Champ", Titre = "Titre", ReadOnly = true }]);
+        var source = new[] { new { Id = 1, Description = "Un" } };
+        grid.GenerateColumns([new DataFieldInfo { FieldVisualType = visualType, DataMember = "Champ", Titre = "Titre", ReadOnly = true, ComboDataSource = source }]);
 
         DataGridViewColumn column = Assert.Single(grid.Columns.Cast<DataGridViewColumn>());
         Assert.IsType(columnType, column);
         Assert.Equal(("col_Champ", "Titre", "Champ", true), (column.Name, column.HeaderText, column.DataPropertyName, column.ReadOnly));
-    }
-
-    [Fact]
-    public void GenerateColumnsBindsTheComboToIdAndDescription()
-    {
-        using Grid grid = new();
-        var source = new[] { new { Id = 1, Description = "Un" } };
-        grid.GenerateColumns([new DataFieldInfo { FieldVisualType = FieldVisualType.ComboBox, ComboDataSource = source }]);
-
-        var column = (DataGridViewComboBoxColumn)grid.Columns[0];
-        Assert.Equal((source, "Id", "Description"), (column.DataSource, column.ValueMember, column.DisplayMember));
+        if (column is DataGridViewComboBoxColumn combo) Assert.Equal((source, "Id", "Description"), (combo.DataSource, combo.ValueMember, combo.DisplayMember));
     }
 
     [Theory]
@@ -118,8 +109,8 @@ public class DataGridViewTests
         grid.ContextAddMenuItems(Items(command));
         grid.TopLeftAddMenuItems(Items(new KryptonCommand { Text = "Coin", Enabled = false }));
 
-        ContextMenuStrip menu = RightClick(grid);
-        Assert.Equal("Autres", menu.Items[2].Text);
+        ContextMenuStrip? menu = RightClick(grid);
+        Assert.Equal("Autres", menu!.Items[2].Text);
         ClickMenuItem(menu, 1);
         Assert.Equal(1, runs);
         Assert.False(MenuItems(TopLeftClick(grid))[1].Enabled);
@@ -139,8 +130,8 @@ public class DataGridViewTests
         grid.DisableContextMenu = true;
         grid.DisableTopLeftMenu = true;
 
-        Assert.Null(ShownMenu(() => Invoke(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0))));
-        Assert.Null(ShownMenu(() => Invoke(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(-1, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)))));
+        Assert.Null(RightClick(grid));
+        Assert.Null(TopLeftClick(grid));
         Assert.Empty(grid.TopLeftHeaderCell.ToolTipText);
     }
 
@@ -186,11 +177,7 @@ public class DataGridViewTests
         grid.Columns.Add(column);
         grid.Rows.Add(2);
 
-        column.MinimumValue = -5;
-        column.MaximumValue = 100;
-        column.MaximumDecimales = 2;
-        column.MaxLength = 8;
-        column.ShowZero = false;
+        (column.MinimumValue, column.MaximumValue, column.MaximumDecimales, column.MaxLength, column.ShowZero) = (-5, 100, 2, 8, false);
         grid.Rows.Add(0m);
 
         Assert.All(grid.Rows.Cast<DataGridViewRow>().Select(row => (DataGridViewDecimalTextBoxCell)row.Cells[0]),
@@ -317,36 +304,29 @@ public class DataGridViewTests
         return items;
     }
 
-    private static ContextMenuStrip RightClick(Grid grid) =>
-        ShownMenu(() => Invoke(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0))) ?? throw new InvalidOperationException("Aucun menu");
+    private static ContextMenuStrip? RightClick(Grid grid) =>
+        ShownMenu(() => Invoke(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
 
-    private static ContextMenuStrip TopLeftClick(Grid grid) =>
-        ShownMenu(() => Invoke(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(-1, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)))) ?? throw new InvalidOperationException("Aucun menu");
+    private static ContextMenuStrip? TopLeftClick(Grid grid) =>
+        ShownMenu(() => Invoke(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(-1, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0))));
 
-    private static List<ToolStripMenuItem> MenuItems(ContextMenuStrip menu)
+    private static List<ToolStripMenuItem> MenuItems(ContextMenuStrip? menu)
     {
-        List<ToolStripMenuItem> items = menu.Items.OfType<ToolStripMenuItem>().ToList();
-        menu.Close();
-        return items;
+        menu!.Close();
+        return menu.Items.OfType<ToolStripMenuItem>().ToList();
     }
 
-    private static void ClickMenuItem(ContextMenuStrip menu, int index)
-    {
-        ToolStripMenuItem item = menu.Items.OfType<ToolStripMenuItem>().ElementAt(index);
-        menu.Close();
-        item.PerformClick();
-    }
+    private static void ClickMenuItem(ContextMenuStrip? menu, int index) => MenuItems(menu)[index].PerformClick();
 
     private static void Invoke(Control control, string method, EventArgs e) =>
         control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, [e.GetType()], null)!.Invoke(control, [e]);
 
-    /// <summary>The context menu strip shown by the action, found among Mono's tool strips.</summary>
+    /// <summary>The context menu strip shown by the action, found among Mono's tool strips (each test closes the menus it opens).</summary>
     private static ContextMenuStrip? ShownMenu(Action action)
     {
-        var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static)!.GetValue(null);
-        HashSet<object> before = [.. strips.Select(w => w.Target).OfType<ContextMenuStrip>().Where(s => s.Visible)];
         action();
-        return strips.Select(w => w.Target).OfType<ContextMenuStrip>().LastOrDefault(s => s.Visible && !before.Contains(s));
+        var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static)!.GetValue(null);
+        return strips.Select(w => w.Target).OfType<ContextMenuStrip>().LastOrDefault(s => s.Visible);
     }
 
     /// <summary>Runs the action, answering the save dialog with the path and accepting each message box; gives the boxes' titles.</summary>
