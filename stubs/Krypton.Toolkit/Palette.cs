@@ -30,6 +30,7 @@ public enum PaletteBackStyle
     ControlClient,
     HeaderForm,
     PanelRibbonForm,
+    GridBackgroundLowProfile,
 }
 
 public enum PaletteState
