@@ -24,4 +24,11 @@ public class KryptonGroup : Control, ISupportInitialize
     public void EndInit()
     {
     }
+
+    /// <summary>The designer resumes the group without a layout: the panel is laid out once shown.</summary>
+    protected override void OnCreateControl()
+    {
+        base.OnCreateControl();
+        PerformLayout();
+    }
 }
