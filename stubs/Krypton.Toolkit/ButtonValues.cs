@@ -4,14 +4,8 @@ using System.Windows.Forms;
 
 namespace Krypton.Toolkit;
 
-public class ButtonValues(ButtonBase owner)
+public class ButtonValues(ButtonBase owner) : LabelValues(owner)
 {
-    public string Text
-    {
-        get => owner.Text;
-        set => owner.Text = value;
-    }
-
     public Image? Image
     {
         get => owner.Image;
