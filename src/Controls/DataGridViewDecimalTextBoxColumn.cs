@@ -34,11 +34,10 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             {
                 ArgumentNullException.ThrowIfNull(value);
 
-                // This only accepts types that DataGridViewDecimalTextBoxCell can be assigned to,
-                // so it means the cell type itself or one of its base types.
+                // Only DataGridViewDecimalTextBoxCell or a type derived from it is accepted.
                 if (value != null &
-                    !value.GetType()
-                        .IsAssignableFrom(typeof (DataGridViewDecimalTextBoxCell)))
+                    !typeof(DataGridViewDecimalTextBoxCell)
+                        .IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException(CB_Winforms_Krypton_Controls.DataGridViewDecimalTextBoxColumn_CellTemplate_InvalidCastException);
                 }

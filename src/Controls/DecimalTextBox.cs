@@ -3,6 +3,7 @@ using GallaTor.Windows.Formatters;
 using Krypton.Toolkit;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using GallaTor.Winforms.KryptonToolkit.Controls.Design;
 using GallaTor.UI.Core;
 
@@ -491,7 +492,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             base.OnValidating(e);
 
             // Pour valider le champ, il faut du texte valide avec un nombre valide.
-            bool resultat = decimal.TryParse(innerTextBox.Text.Replace('.', ','), out decimal nb);
+            bool resultat = decimal.TryParse(innerTextBox.Text.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal nb);
             // Blank text counts as zero, so clearing the box sets Value to 0 instead of failing.
             if (string.IsNullOrWhiteSpace(innerTextBox.Text))
             {

@@ -276,9 +276,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
             return DialogResult.None;
         }
 
-        // No owner is passed to placement, so CenterToParent always falls back to Automatic here,
-        // even though base.ShowDialog receives Owner.
-        Point pInitLocation = PlaceForm(eInitPos, null);
+        Point pInitLocation = PlaceForm(eInitPos, Owner);
         // A modal dialog is placed before it is shown: ShowDialog returns only once it is closed.
         if (pInitLocation != Point.Empty)
         {
@@ -485,9 +483,8 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
     protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
     {
         base.SetBoundsCore(x, y, width, height, specified);
-        // Raised for every bounds change, including resizes. It invokes the event directly, so
-        // overrides of OnFormMoved are not called here.
-        FormMoved?.Invoke(this, EventArgs.Empty);
+        // Raised for every bounds change, including resizes.
+        OnFormMoved(EventArgs.Empty);
     }
 
     /// <summary>

@@ -216,6 +216,18 @@ public class DataGridViewTests
         }
     }
 
+    [Fact]
+    public void TheDecimalColumnTakesOnlyDecimalCellTemplates()
+    {
+        using DataGridViewDecimalTextBoxColumn column = new();
+
+        column.CellTemplate = new DerivedDecimalCell();
+        InvalidCastException error = Assert.Throws<InvalidCastException>(() => column.CellTemplate = new DataGridViewTextBoxCell());
+
+        Assert.IsType<DerivedDecimalCell>(column.CellTemplate);
+        Assert.Equal(Resources.GetString("DataGridViewDecimalTextBoxColumn_CellTemplate_InvalidCastException"), error.Message);
+    }
+
     [Theory]
     [InlineData(Keys.D7, true)]
     [InlineData(Keys.NumPad3, true)]
@@ -280,6 +292,10 @@ public class DataGridViewTests
             for (int y = cell.Top + 3; y < cell.Bottom - 3; y++)
                 colours.Add(shot.GetPixel(x, y));
         return colours;
+    }
+
+    private sealed class DerivedDecimalCell : DataGridViewDecimalTextBoxCell
+    {
     }
 
     private sealed class TestIconSet : BaseBitmapSet

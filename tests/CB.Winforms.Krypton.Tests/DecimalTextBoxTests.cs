@@ -91,6 +91,17 @@ public sealed class DecimalTextBoxTests : IDisposable
     }
 
     [Fact]
+    public void TheCommaIsReadAsTheDecimalSeparatorInAnyCulture()
+    {
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        using DecimalTextBox box = new();
+
+        Inner(box).Text = "4,5";
+
+        Assert.Equal(4.5m, box.Value);
+    }
+
+    [Fact]
     public void AssignedValueOutOfRangeIsKeptAndShownInError()
     {
         using DecimalTextBox box = new() { MaximumValue = 10 };

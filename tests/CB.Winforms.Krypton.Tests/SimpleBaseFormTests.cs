@@ -18,6 +18,8 @@ public class SimpleBaseFormTests
 
         public int AdditionnalDisposeCount { get; private set; }
 
+        public int OnFormMovedCount { get; private set; }
+
         public IServiceProvider ServicesOf() => Services;
 
         public void Suspend() => SuspendRefresh();
@@ -28,6 +30,12 @@ public class SimpleBaseFormTests
             CreateColumn(grid, "Montant", "Montant", 80, false, true, "N2", DataGridViewContentAlignment.MiddleRight, bold);
 
         protected override void AdditionnalDispose(bool disposing) => AdditionnalDisposeCount++;
+
+        protected override void OnFormMoved(EventArgs e)
+        {
+            OnFormMovedCount++;
+            base.OnFormMoved(e);
+        }
     }
 
     private static Form ShownOwner(bool mdi = false)
@@ -48,6 +56,19 @@ public class SimpleBaseFormTests
 
         Rectangle area = SystemInformation.WorkingArea;
         Assert.Equal(new Point((area.Width - 300) / 2, (area.Height - 200) / 2), shownAt);
+    }
+
+    [Fact]
+    public void ShowDialogCenterToParentCentresOnTheOwner()
+    {
+        using Form owner = ShownOwner();
+        using TestForm form = new() { Size = new Size(400, 300), Owner = owner };
+        Point shownAt = Point.Empty;
+        form.Shown += (_, _) => { shownAt = form.DesktopLocation; form.Close(); };
+
+        form.ShowDialog(InitialFormPosition.CenterToParent);
+
+        Assert.Equal(new Point(owner.DesktopBounds.Left + 200, owner.DesktopBounds.Top + 150), shownAt);
     }
 
     [Theory]
@@ -124,16 +145,17 @@ public class SimpleBaseFormTests
     }
 
     [Fact]
-    public void FormMovedIsRaisedOnEachBoundsChange()
+    public void FormMovedIsRaisedThroughOnFormMovedOnEachBoundsChange()
     {
         using TestForm form = new();
         int moved = 0;
         form.FormMoved += (_, _) => moved++;
+        int overridden = form.OnFormMovedCount;
 
         form.Location = new Point(10, 10);
         form.Size = new Size(400, 300);
 
-        Assert.Equal(2, moved);
+        Assert.Equal((2, 2), (moved, form.OnFormMovedCount - overridden));
     }
 
     [Fact]
