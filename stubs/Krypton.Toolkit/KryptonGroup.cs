@@ -1,4 +1,5 @@
 // Stand-in for the Krypton toolkit: a group is a control whose children go in its Panel, filling it.
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -25,10 +26,10 @@ public class KryptonGroup : Control, ISupportInitialize
     {
     }
 
-    /// <summary>The designer resumes the group without a layout: the panel is laid out once shown.</summary>
-    protected override void OnCreateControl()
+    /// <summary>The panel takes the group's size at once, even while the designer holds the layout, so that anchored children keep their designed places.</summary>
+    protected override void OnSizeChanged(EventArgs e)
     {
-        base.OnCreateControl();
-        PerformLayout();
+        Panel.Size = ClientSize;
+        base.OnSizeChanged(e);
     }
 }

@@ -95,6 +95,15 @@ public class BasePrintEtatTests
         Assert.Equal(avant + 1, form.DatesValidees);
     }
 
+    [Fact]
+    public void LaCaseUniquementPageGardeGardeSaPlaceDansLeGroupe()
+    {
+        using EtatForm form = new(ModeTraitementEtat.Simple);
+        form.Show();
+
+        Assert.Equal(new Point(166, 61), Find<KryptonCheckBox>(form, "ckUniquementPageGarde").Location);
+    }
+
     private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
     private static bool WaitFor(Func<bool> condition)

@@ -1,8 +1,10 @@
+using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Resources;
 using GallaTor.UI.Core;
+using GallaTor.Windows;
 using GallaTor.Winforms.KryptonToolkit.Controls;
 using Krypton.Toolkit;
 using Grid = GallaTor.Winforms.KryptonToolkit.Controls.DataGridView;
@@ -19,6 +21,19 @@ public class DataGridViewTests
         using Grid grid = new();
         Assert.Equal(Color.FromArgb(181, 215, 254), grid.DefaultCellStyle.BackColor);
         Assert.Equal(Color.White, grid.AlternatingRowsDefaultCellStyle.BackColor);
+    }
+
+    [Fact]
+    public void CellTextIsDrawnInTheGridTextColour()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        grid.Columns.Add("Nom", "Nom");
+        grid.Rows.Add("Texte");
+        grid.CurrentCell = null;
+        using Bitmap shot = new(grid.Width, grid.Height);
+        grid.DrawToBitmap(shot, new Rectangle(Point.Empty, grid.Size));
+
+        Assert.InRange(CellColours(shot, grid.GetCellDisplayRectangle(0, 0, false)).Min(c => c.GetBrightness()), 0, 0.3);
     }
 
     [Theory]
@@ -99,6 +114,23 @@ public class DataGridViewTests
     }
 
     [Fact]
+    public void ExportFollowsTheRowsOfABoundTable()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Nom" });
+        using DataTable table = new();
+        table.Columns.Add("Nom");
+        table.Rows.Add("a");
+
+        grid.DataSource = table;
+        Assert.True(MenuItems(RightClick(grid)).Single().Enabled);
+        table.Clear();
+        Assert.False(MenuItems(TopLeftClick(grid)).Single().Enabled);
+        table.Rows.Add("b");
+        Assert.True(MenuItems(RightClick(grid)).Single().Enabled);
+    }
+
+    [Fact]
     public void CallerHeadingsAndItemsJoinTheMenusUntilTheyAreReset()
     {
         using Form form = ShowGrid(out Grid grid);
@@ -148,6 +180,40 @@ public class DataGridViewTests
         grid.HideOuterBorders = false;
         Assert.All(edges, name => Assert.True(grid.Controls[name].Visible));
         Assert.Equal(grid.DataGridViewRectangle.Width - 1, grid.Controls["kbdRight"].Left);
+    }
+
+    [Fact]
+    public void TheOuterEdgesFollowTheGridAsItIsResized()
+    {
+        using Form form = ShowGrid(out Grid grid);
+
+        form.Size = new Size(500, 350);
+
+        Assert.Equal(new Point(grid.Width - 1, grid.Height - 1), new Point(grid.Controls["kbdRight"].Left, grid.Controls["kbdBottom"].Top));
+        Assert.Equal(new Size(grid.Width - 1, grid.Height - 1), new Size(grid.Controls["kbdTop"].Width, grid.Controls["kbdLeft"].Height));
+    }
+
+    [Fact]
+    public void KeysTypedInTheDecimalEditorReachItAndTheGridOnce()
+    {
+        using Form form = ShowGrid(out Grid grid);
+        grid.Columns.Add(new DataGridViewDecimalTextBoxColumn());
+        grid.Rows.Add();
+        List<string> keys = [];
+        grid.KeyDown += (_, e) => keys.Add(e.KeyCode.ToString());
+        grid.KeyPress += (_, e) => keys.Add(e.KeyChar.ToString());
+        grid.CurrentCell = grid[0, 0];
+        Assert.True(grid.BeginEdit(true));
+
+        foreach (char key in "42")
+        {
+            IntPtr focused = AllControls(form).Last(c => c.Focused).Handle;
+            WindowsOS.SendMessage(focused, 0x100, (IntPtr)key, IntPtr.Zero);
+            WindowsOS.SendMessage(focused, 0x102, (IntPtr)key, IntPtr.Zero);
+        }
+
+        Assert.Equal(["D4", "4", "D2", "2"], keys);
+        Assert.Equal("42", grid.EditingControl.Controls[0].Text);
     }
 
     [Fact]
@@ -278,9 +344,9 @@ public class DataGridViewTests
         using Bitmap shot = new(grid.Width, grid.Height);
         grid.DrawToBitmap(shot, new Rectangle(Point.Empty, grid.Size));
 
-        // A grey caption on the disabled button only, a plain cell without a button.
+        // A dark caption on the enabled button, a grey one on the disabled button, a plain cell without a button.
         var darkest = Enumerable.Range(0, 3).Select(row => CellColours(shot, grid.GetCellDisplayRectangle(0, row, false))).Select(c => (c.Count, c.Min(p => p.GetBrightness()))).ToList();
-        Assert.True(darkest[0].Count > 1 && darkest[0].Item2 > 0.8);
+        Assert.True(darkest[0].Count > 1 && darkest[0].Item2 < 0.5);
         Assert.InRange(darkest[1].Item2, 0.5, 0.8);
         Assert.Equal(1, darkest[2].Count);
     }
