@@ -32,6 +32,13 @@ public class KryptonLabel : Label
             Font = new Font(Font, value == LabelStyle.BoldControl ? FontStyle.Bold : FontStyle.Regular);
         }
     }
+
+    /// <summary>Docked to a side, the label fills that side's height, which Mono's layout takes from here.</summary>
+    public override Size GetPreferredSize(Size proposedSize)
+    {
+        Size size = base.GetPreferredSize(proposedSize);
+        return Dock is DockStyle.Left or DockStyle.Right && Parent != null ? new Size(size.Width, Parent.DisplayRectangle.Height) : size;
+    }
 }
 
 /// <summary>Values shown by a label.</summary>

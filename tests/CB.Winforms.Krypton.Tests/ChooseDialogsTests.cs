@@ -123,6 +123,22 @@ public class ChooseDialogsTests
     }
 
     [Fact]
+    public void TheShownDialogKeepsItsDesignedClientSizeWithBothButtonsInside()
+    {
+        using ChoosePrinterDialog dialog = new();
+        Rectangle client = Rectangle.Empty;
+
+        WhenShown(dialog, () =>
+        {
+            client = dialog.ClientRectangle;
+            ((Button)dialog.Controls["btnAnnuler"]).PerformClick();
+        });
+
+        Assert.Equal(new Size(426, 102), client.Size);
+        Assert.True(client.Contains(dialog.Controls["btnOK"].Bounds) && client.Contains(dialog.Controls["btnAnnuler"].Bounds));
+    }
+
+    [Fact]
     public void WithNoPrinterACriticalMessageCancelsAndCloses()
     {
         string bin = AppDomain.CurrentDomain.BaseDirectory;

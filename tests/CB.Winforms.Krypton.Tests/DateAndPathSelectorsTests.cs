@@ -120,6 +120,14 @@ public class DateAndPathSelectorsTests
         Assert.Equal(picker.Height, selector.Height);
     }
 
+    [Fact]
+    public void TheLabelDockedLeftTakesTheWholeHeightOfTheSelector()
+    {
+        using Form form = Shown(new LabeledDateSelector { LabelText = "Date des tarifs" }, out LabeledDateSelector selector);
+
+        Assert.Equal(selector.ClientSize.Height, selector.Controls.OfType<KryptonLabel>().Single().Height);
+    }
+
     [Theory]
     [InlineData(true)]
     [InlineData(false)]
