@@ -226,12 +226,13 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 				col.ReadOnly = fieldinfo.ReadOnly;
 				col.Frozen = fieldinfo.Frozen;
 				// A negative width means fill mode. Any width of zero or more is fixed and is also
-				// used as the minimum width, so the user cannot shrink the column below it.
+				// used as the minimum width, so the user cannot shrink the column below it. The grid
+				// takes no minimum under 2 and no width under the minimum, so the minimum comes first.
 				if (fieldinfo.Width >= 0)
 				{
 					col.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-					col.Width = fieldinfo.Width;
-					col.MinimumWidth = fieldinfo.Width;
+					col.MinimumWidth = Math.Max(fieldinfo.Width, 2);
+					col.Width = col.MinimumWidth;
 				}
 				else
 					col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -454,7 +455,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 		{
 			ArgumentNullException.ThrowIfNull(command);
 
-			using var item = new KryptonContextMenuItem(command.Text); 
+			var item = new KryptonContextMenuItem(command.Text); 
 				item.KryptonCommand = command;
 			return item;
 		}
@@ -632,7 +633,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 
 		private void CreateMenuContextuel()
 		{
-			using var menuItems = new KryptonContextMenuItems();
+			var menuItems = new KryptonContextMenuItems();
 			KryptonContextMenuItem cmiExporterFichierCsv = CreateMenuItem(_cdExporterFichierCsv);
 			menuItems.Items.Add(cmiExporterFichierCsv);
 
@@ -645,7 +646,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 
 		private void CreateTopLeftMenu()
 		{
-			using var menuItems = new KryptonContextMenuItems() ;
+			var menuItems = new KryptonContextMenuItems() ;
 
 			KryptonContextMenuItem cmiExporterFichierCsv = CreateMenuItem(_cdExporterFichierCsv);
 			menuItems.Items.Add(cmiExporterFichierCsv);

@@ -106,9 +106,9 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
                     r.Height -= bWidths.Height;
                     r.Width -= bWidths.Width;
                     ButtonRenderer.DrawButton(graphics, r, System.Windows.Forms.VisualStyles.PushButtonState.Disabled);
-                    // Only a string FormattedValue is drawn as the caption, in GrayText. Any other
+                    // Only a string formatted value is drawn as the caption, in GrayText. Any other
                     // value type leaves the disabled button blank.
-                    if (FormattedValue is string s)
+                    if (formattedValue is string s)
                     {
                         TextRenderer.DrawText(graphics, s, DataGridView!.Font, r, SystemColors.GrayText);
                     }

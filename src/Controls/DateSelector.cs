@@ -48,9 +48,9 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             ArgumentNullException.ThrowIfNull(e);
 
             base.OnDropDown(e);
-            // Assigned after the base call, this overwrites any Cancel set by DropDown handlers in
-            // either direction. A read-only selector therefore never opens its calendar.
-            e.Cancel = ReadOnly;
+            // Added after the base call, so a Cancel set by DropDown handlers is kept. A read-only
+            // selector never opens its calendar.
+            e.Cancel |= ReadOnly;
         }
 
         /// <inheritdoc/>

@@ -24,8 +24,8 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         private Color _errorForeColor;
         private Color _foreColor;
         /// <summary>
-        /// Only OnValidated sets this back to true. UpdateNombre and OnValidationError can only
-        /// clear it.
+        /// OnValidated and an assigned valid value set this back to true. OnValidationError can
+        /// only clear it.
         /// </summary>
         private bool _isTextValid;
         /// <summary>
@@ -205,7 +205,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         /// Obtient ou définit la valeur maximale acceptée
         /// </summary>
         [Bindable(true)]
-        [DefaultValue(int.MinValue)]
+        [DefaultValue(typeof(decimal), "79228162514264337593543950335")]
         [Category("Gestion du nombre décimal")]
         [Browsable(true)]
         public decimal MaximumValue
@@ -256,7 +256,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         /// Obtient ou définit la valeur minimale acceptée
         /// </summary>
         [Bindable(true)]
-        [DefaultValue(int.MinValue)]
+        [DefaultValue(typeof(decimal), "-79228162514264337593543950335")]
         [Category("Gestion du nombre décimal")]
         [Browsable(true)]
         public decimal MinimumValue
@@ -775,7 +775,8 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             if (fromPropertySet)
             {
                 // Out-of-range or over-precise assigned values are only flagged with the error
-                // colours. The value is still stored below.
+                // colours. The value is still stored below. A valid one clears them.
+                _isTextValid = true;
                 if (nb < _valeurMin)
                 {
                     _isTextValid = false;
@@ -804,7 +805,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             if (_valeur != nb)
             {
                 // The stored value is the trimmed form of nb. modifSaisi is true when their texts
-                // differ, and the display below is then left exactly as the user typed it.
+                // differ, and the display below then leaves typed text exactly as the user typed it.
                 _valeur = nb.TrimUnnecessaryZeros();
                 modifSaisi = (_valeur.ToString(System.Globalization.CultureInfo.CurrentCulture) ?? string.Empty) != (nb.ToString(System.Globalization.CultureInfo.CurrentCulture) ?? string.Empty);
                 modifValeur = true;
@@ -818,8 +819,9 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             // Gestion de l'affichage de la valeur.
             _isUpdatingText = true;
             // Zero never goes through MajInnerTextBox. It shows as empty, as "0", or as a lone "-"
-            // with the caret after it, so a negative number can still be typed.
-            if (_valeur == 0 || _valeur == 0)
+            // with the caret after it, so a negative number can still be typed. A typed zero with
+            // its comma, such as "0," or "0,0", is left as typed so that a fraction can follow.
+            if ((_valeur == 0 || _valeur == 0) && (fromPropertySet || !innerTextBox.Text.Contains(',')))
             {
                 if (_showZero)
                 {
@@ -840,7 +842,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             }
             else if (modifValeur)
             {
-                if (!modifSaisi)
+                if (!modifSaisi | fromPropertySet)
                 {
                     MajInnerTextBox();
                 }

@@ -93,10 +93,6 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         {
             ArgumentNullException.ThrowIfNull(e);
 
-            // Painted after the base so the palette colour covers whatever the base drew in the
-            // clip area.
-            base.OnPaint(e);
-
             using SolidBrush backgroundBrush = new(
                 KryptonManager.CurrentGlobalPalette.GetBackColor1(
                     _backStyleType == BackStyleType.Group ? PaletteBackStyle.HeaderForm : PaletteBackStyle.ControlClient,
@@ -105,6 +101,9 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             );
 
             e.Graphics.FillRectangle(backgroundBrush, e.ClipRectangle);
+
+            // Raised after the fill, so what Paint handlers draw shows over the palette colour.
+            base.OnPaint(e);
         }
 
         protected void WriteToDataSource()

@@ -72,8 +72,8 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             set
             {
                 _padding = value;
-                // The padding is only applied to the combo content by MajCombo, so changing it
-                // here alone does not alter the text inset until MajCombo runs.
+                // The padding is applied to the combo content by MajCombo.
+                MajCombo();
                 OnResize(EventArgs.Empty);
             }
         }
@@ -85,6 +85,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             set
             {
                 _textAlign = value;
+                MajCombo();
                 OnResize(EventArgs.Empty);
             }
         }
@@ -180,6 +181,8 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             cmbGeneric.DataSource = null;
             cmbGeneric.ValueMember = string.Empty;
             cmbGeneric.DisplayMember = string.Empty;
+            // A cleared list takes a value of any type again.
+            _typeOfValueMember = null;
 
             MajCombo();
         }
@@ -192,8 +195,8 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         public override Size GetPreferredSize(Size proposedSize)
         {
             // Label and combo sit side by side, so widths add up and the height is the taller of
-            // the two.
-            proposedSize.Width = lblTitre.PreferredSize.Width + cmbGeneric.PreferredSize.Width;
+            // the two. A hidden label takes no width.
+            proposedSize.Width = (_showLabel ? lblTitre.PreferredSize.Width : 0) + cmbGeneric.PreferredSize.Width;
             proposedSize.Height = lblTitre.PreferredSize.Height;
 
             if (proposedSize.Height < cmbGeneric.PreferredSize.Height)
@@ -237,8 +240,9 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             cmbGeneric.ValueMember = row.ValueMemberName;
             _typeOfValueMember = row.ValueMemberType;
             cmbGeneric.DisplayMember = row.DisplayMemberName;
-            // Members are set before DataSource so binding uses them from the start.
-            cmbGeneric.DataSource = items;
+            // Members are set before DataSource so binding uses them from the start. Binding takes
+            // only a list, so any other sequence is copied into one.
+            cmbGeneric.DataSource = items as System.Collections.IList ?? items.ToList();
 
             if (defaultSelectedValue is null)
             {

@@ -427,11 +427,17 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
                 if ((dataBinding.PropertyName ?? "") == (nameof(this.Value) ?? "") && dataBinding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
                 {
                     // The flag is raised around WriteValue so the Value setter ignores the echo
-                    // from the source. If WriteValue throws, the flag stays set and later
-                    // assignments to Value are ignored.
+                    // from the source. It is lowered even if WriteValue throws, so later
+                    // assignments to Value still apply.
                     _isWritingValue = true;
-                    dataBinding.WriteValue();
-                    _isWritingValue = false;
+                    try
+                    {
+                        dataBinding.WriteValue();
+                    }
+                    finally
+                    {
+                        _isWritingValue = false;
+                    }
                 }
             }
             ValueChanged?.Invoke(this, e);
@@ -495,8 +501,14 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
                 if (dataBinding.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation)
                 {
                     _isWritingValue = true;
-                    dataBinding.WriteValue();
-                    _isWritingValue = false;
+                    try
+                    {
+                        dataBinding.WriteValue();
+                    }
+                    finally
+                    {
+                        _isWritingValue = false;
+                    }
                 }
             }
             this.OnValidated(e);

@@ -52,6 +52,9 @@ public class ComboSelectorsTests
         combo.Initialize(Items(), 2);
         Assert.Equal("modèle 2", combo.GiveSelectedModel<string>());
 
+        combo.Initialize(Items().Where(item => item.Id == 2));
+        Assert.Equal((1, 2), (combo.Count, combo.SelectedValue));
+
         combo.Initialize(new IntegerComboItemCollection());
         Assert.Equal(0, combo.Count);
         Assert.Null(combo.SelectedModel);

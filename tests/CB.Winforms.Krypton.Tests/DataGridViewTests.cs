@@ -58,6 +58,7 @@ public class DataGridViewTests
 
     [Theory]
     [InlineData(40, FieldSortMode.Automatic, FieldColorStyle.Parrain, DataGridViewAutoSizeColumnMode.None, DataGridViewColumnSortMode.Automatic, 235, 215, 255)]
+    [InlineData(1, FieldSortMode.Automatic, FieldColorStyle.Parrain, DataGridViewAutoSizeColumnMode.None, DataGridViewColumnSortMode.Automatic, 235, 215, 255)]
     [InlineData(120, FieldSortMode.NotSortable, FieldColorStyle.SalarieReadOnly, DataGridViewAutoSizeColumnMode.None, DataGridViewColumnSortMode.NotSortable, 224, 224, 224)]
     [InlineData(-1, FieldSortMode.Numeric, FieldColorStyle.Automatic, DataGridViewAutoSizeColumnMode.Fill, DataGridViewColumnSortMode.Programmatic, 181, 215, 254)]
     public void GenerateColumnsSetsWidthSortModeAndColour(int width, FieldSortMode sortMode, FieldColorStyle colorStyle,
@@ -68,7 +69,8 @@ public class DataGridViewTests
 
         DataGridViewColumn column = grid.Columns[0];
         Assert.Equal((autoSize, expectedSort, Color.FromArgb(r, g, b)), (column.AutoSizeMode, column.SortMode, column.DefaultCellStyle.BackColor));
-        if (width >= 0) Assert.Equal((width, width), (column.Width, column.MinimumWidth));
+        // The grid takes no minimum width under 2.
+        if (width >= 0) Assert.Equal((Math.Max(width, 2), Math.Max(width, 2)), (column.Width, column.MinimumWidth));
     }
 
     [Fact]

@@ -189,6 +189,8 @@ public class DateAndPathSelectorsTests
     [Theory]
     [InlineData(typeof(DateSelector), "ReadOnly", true)]
     [InlineData(typeof(LabeledDateSelector), "ShowLabel", false)]
+    [InlineData(typeof(LabeledDateSelector), "Visible", false)]
+    [InlineData(typeof(DateSelector), "Enabled", false)]
     [InlineData(typeof(LabeledOpenFileTextBox), "Filter", "Textes|*.txt")]
     [InlineData(typeof(LabeledSaveFileTextBox), "LabelText", "Export")]
     [InlineData(typeof(LabeledSelectFolderTextBox), "RootFolder", Environment.SpecialFolder.MyDocuments)]
@@ -208,6 +210,7 @@ public class DateAndPathSelectorsTests
 
         list.GetType().GetProperty(property).SetValue(list, value);
         Assert.Equal(value, TypeDescriptor.GetProperties(control)[property].GetValue(control));
+        Assert.Equal(value, list.GetType().GetProperty(property).GetValue(list));
     }
 
     private static Form Shown<T>(T control, out T shown) where T : Control

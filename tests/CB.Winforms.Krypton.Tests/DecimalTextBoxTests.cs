@@ -110,6 +110,9 @@ public sealed class DecimalTextBoxTests : IDisposable
 
         Assert.Equal(20m, box.Value);
         Assert.Equal(Color.LightSalmon, Inner(box).BackColor);
+
+        box.Value = 2.50m;
+        Assert.Equal("2,5", box.Text);
     }
 
     [Fact]
@@ -155,6 +158,25 @@ public sealed class DecimalTextBoxTests : IDisposable
         Assert.Equal([Keys.D5, Keys.NumPad3, Keys.OemMinus, Keys.Oemcomma], recus);
     }
 
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void AFractionCanBeTypedAfterALeadingZero(bool showZero)
+    {
+        using Form form = new();
+        DecimalTextBox box = new() { ShowZero = showZero };
+        form.Controls.Add(box);
+        form.Show();
+        box.Focus();
+
+        foreach (char typed in "0,05")
+        {
+            WindowsOS.SendMessage(Inner(box).Handle, WmChar, (IntPtr)typed, IntPtr.Zero);
+        }
+
+        Assert.Equal((0.05m, "0,05"), (box.Value, box.Text));
+    }
+
     [Fact]
     public void LabeledDecimalTextBoxForwardsLimitsValueAndValidationError()
     {
@@ -175,6 +197,23 @@ public sealed class DecimalTextBoxTests : IDisposable
 
         labeled.ShowLabel = false;
         Assert.False(labeled.Controls.OfType<KryptonLabel>().Single().Visible);
+    }
+
+    [Fact]
+    public void LabeledDecimalTextBoxTakesNewValuesAfterItsSourceRefusedOne()
+    {
+        using Form form = new();
+        LabeledDecimalTextBox labeled = new();
+        form.Controls.Add(labeled);
+        form.Show();
+        Source source = new() { Refuse = true };
+        labeled.DataBindings.Add(nameof(LabeledDecimalTextBox.Value), source, nameof(Source.Montant), false, DataSourceUpdateMode.OnPropertyChanged);
+
+        Assert.Throws<InvalidOperationException>(() => labeled.Value = 3);
+        source.Refuse = false;
+        labeled.Value = 5;
+
+        Assert.Equal((5m, 5m), (labeled.Value, source.Montant));
     }
 
     [Fact]
@@ -231,6 +270,14 @@ public sealed class DecimalTextBoxTests : IDisposable
 
     private sealed class Source
     {
-        public decimal Montant { get; set; }
+        private decimal _montant;
+
+        public bool Refuse { get; set; }
+
+        public decimal Montant
+        {
+            get => _montant;
+            set => _montant = Refuse ? throw new InvalidOperationException() : value;
+        }
     }
 }

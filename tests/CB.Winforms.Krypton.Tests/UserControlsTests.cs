@@ -47,6 +47,10 @@ public class UserControlsTests
         Assert.Equal(HeaderColour.ToArgb(), PixelOf(control).ToArgb());
         control.BackStyleType = BackStyleType.Form;
         Assert.Equal(ClientColour.ToArgb(), PixelOf(control).ToArgb());
+
+        // What a Paint handler draws shows over the background.
+        control.Paint += (_, e) => e.Graphics.FillRectangle(Brushes.Lime, 0, 0, 10, 10);
+        Assert.Equal(Color.Lime.ToArgb(), PixelOf(control).ToArgb());
     }
 
     [Fact]

@@ -106,10 +106,10 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls.Design
         {
             get
             {
-                // The cast to Control reads the inherited member on the instance. The setter below
-                // uses the literal name "Enabled" because nameof on DateSelector is not used here.
-                // A rename in Control is impossible, so the string stays valid.
-                return ((Control)this.Component).Enabled;
+                // Read through the same descriptor as the setter, which the designer shadows, since
+                // the live control stays enabled at design time. The literal name "Enabled" stays
+                // valid, as a rename in Control is impossible.
+                return (bool)TypeDescriptor.GetProperties(this.Component) ["Enabled"].GetValue(this.Component);
             }
 
             set
@@ -128,7 +128,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls.Design
         {
             get
             {
-                return ((Control)this.Component).Visible;
+                return (bool)TypeDescriptor.GetProperties(this.Component) ["Visible"].GetValue(this.Component);
             }
 
             set

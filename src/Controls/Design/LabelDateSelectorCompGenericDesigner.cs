@@ -104,9 +104,9 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls.Design
         {
             get
             {
-                // Visible is read by casting to Control. The setter uses the literal name
-                // "Visible", which the indexer must find or it returns null.
-                return ((Control)this.Component).Visible;
+                // Visible is read through the same descriptor as the setter, which the designer
+                // shadows, since the live control stays visible at design time.
+                return (bool)TypeDescriptor.GetProperties(this.Component) ["Visible"].GetValue(this.Component);
             }
 
             set
