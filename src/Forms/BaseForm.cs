@@ -512,9 +512,10 @@ public partial class BaseForm : SimpleBaseDataHandlingForm
         // Value is zeroed before Maximum changes so the current value never exceeds the new
         // maximum, which would throw when the new total is smaller than the previous one.
         StatusPrgBar.Value = 0;
-        // A total of zero or less is passed as is; with a maximum of zero every later value above
-        // zero is ignored by the range check in OnProgressBarSetValue.
-        StatusPrgBar.Maximum = e.Maximum;
+        // A negative total, such as an unknown row count, is taken as zero, which the bar accepts;
+        // with a maximum of zero every later value above zero is ignored by the range check in
+        // OnProgressBarSetValue.
+        StatusPrgBar.Maximum = Math.Max(e.Maximum, 0);
         StatusPrgBar.Visible = true;
 
         // DoEvents lets the status strip repaint while the loading work keeps the UI thread busy;

@@ -219,13 +219,15 @@ public abstract partial class BasePrintEtat : BaseForm {
 
    /// <summary>
    /// Only a report that is a BaseEtatMulti can print all parts; any other result, including null,
-   /// does nothing.
+   /// does nothing. The report is disposed in either case.
    /// </summary>
    private void Btn_PrintAll_Click(object sender, EventArgs e) {
-      if (InitializeEtat() is BaseEtatMulti etatPtr) {
-         ConnectBaseFormEvents(etatPtr);
-         etatPtr.ImprimerMultiples();
-         DisconnectBaseFormEvents(etatPtr);
+      using (BaseEtat etat = InitializeEtat()) {
+         if (etat is BaseEtatMulti etatPtr) {
+            ConnectBaseFormEvents(etatPtr);
+            etatPtr.ImprimerMultiples();
+            DisconnectBaseFormEvents(etatPtr);
+         }
       }
    }
 

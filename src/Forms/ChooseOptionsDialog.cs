@@ -147,8 +147,20 @@ namespace GallaTor.Winforms.KryptonToolkit.Forms
         private void Ckl_Options_SelectedValueChanged(object sender, EventArgs e)
         {
             // Runs on selection change, which with CheckOnClick also follows a click that toggles
-            // a box, keeping OK in step with the ticks.
+            // a box on another row.
             this.MajBouton();
+        }
+
+        /// <summary>
+        /// Handles the ItemCheck event of the ckl_Options control.
+        /// </summary>
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="ItemCheckEventArgs"/> instance containing the event data.</param>
+        private void Ckl_Options_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            // Every tick change, by a click on the selected row or the space key too, keeps OK in
+            // step. It comes before the change: OK follows this row's new tick and the other rows.
+            this.btnOK.Enabled = e.NewValue == CheckState.Checked || this.cklOptions.CheckedIndices.Cast<int>().Any(i => i != e.Index);
         }
 
         /// <summary>
@@ -269,6 +281,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Forms
             this.cklOptions.Size = new System.Drawing.Size(510, 184);
             this.cklOptions.TabIndex = 5;
             this.cklOptions.SelectedValueChanged += new EventHandler(this.Ckl_Options_SelectedValueChanged);
+            this.cklOptions.ItemCheck += new ItemCheckEventHandler(this.Ckl_Options_ItemCheck);
             //
             // label1
             //

@@ -214,10 +214,9 @@ public class SimpleBaseDataHandlingForm : SimpleBaseForm
     {
         ArgumentNullException.ThrowIfNull(e, nameof(e));
 
-        // A load is accepted only when no query is tracked. There is no check on _loadUid, so a
-        // second begin-load replaces the tracked id and the first load's progress and end are then
-        // ignored.
-        if (_execUid == Guid.Empty)
+        // A load is accepted only when no query and no other load is tracked, so a nested load
+        // does not restart the busy indicator, nor end it before the first load ends.
+        if (_execUid == Guid.Empty && _loadUid == Guid.Empty)
         {
             BeginLoadDataAction(e);
             _loadUid = e.ProcessUniqueId;

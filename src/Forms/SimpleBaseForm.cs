@@ -164,7 +164,15 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
         ArgumentNullException.ThrowIfNull(owner, nameof(owner));
 
         Point pInitLocation = PlaceForm(InitialFormPosition.Automatic, owner);
-        base.Show(owner);
+        // An MDI child can have no owner: an MDI container owner only parents it.
+        if (IsMdiChild)
+        {
+            base.Show();
+        }
+        else
+        {
+            base.Show(owner);
+        }
 
         if (pInitLocation != Point.Empty)
         {
@@ -206,8 +214,15 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
         ArgumentNullException.ThrowIfNull(owner, nameof(owner));
 
         Point pInitLocation = PlaceForm(eInitPos, owner);
-        // The owner is used only for placement and MDI parenting. base.Show is called without it.
-        base.Show();
+        // The owner places the form, and owns it unless it is an MDI container, which parents it.
+        if (IsMdiChild)
+        {
+            base.Show();
+        }
+        else
+        {
+            base.Show(owner);
+        }
 
         if (pInitLocation != Point.Empty)
         {
@@ -253,7 +268,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
             return DialogResult.None;
         }
 
-        Point pInitLocation = PlaceForm(InitialFormPosition.Automatic, owner);
+        Point pInitLocation = PlaceForm(InitialFormPosition.Automatic, owner, modal: true);
         // A modal dialog is placed before it is shown: ShowDialog returns only once it is closed.
         if (pInitLocation != Point.Empty)
         {
@@ -276,7 +291,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
             return DialogResult.None;
         }
 
-        Point pInitLocation = PlaceForm(eInitPos, Owner);
+        Point pInitLocation = PlaceForm(eInitPos, Owner, modal: true);
         // A modal dialog is placed before it is shown: ShowDialog returns only once it is closed.
         if (pInitLocation != Point.Empty)
         {
@@ -302,7 +317,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
             return DialogResult.None;
         }
 
-        Point pInitLocation = PlaceForm(eInitPos, owner);
+        Point pInitLocation = PlaceForm(eInitPos, owner, modal: true);
         // A modal dialog is placed before it is shown: ShowDialog returns only once it is closed.
         if (pInitLocation != Point.Empty)
         {
@@ -330,7 +345,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
     {
         ArgumentNullException.ThrowIfNull(dGrid, nameof(dGrid));
 
-        using DataGridViewColumn pColumn = new DataGridViewTextBoxColumn
+        DataGridViewColumn pColumn = new DataGridViewTextBoxColumn
         {
             ReadOnly = readOnly,
             Frozen = frozen,
@@ -433,8 +448,6 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
     {
         ArgumentNullException.ThrowIfNull(e, nameof(e));
 
-        base.OnPaint(e);
-
         // MDI containers are skipped. Their client area is an MDI client control, and filling here
         // would paint behind it to no effect.
         if (!IsMdiContainer)
@@ -444,6 +457,9 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
             // theme changes apply on the next repaint.
             e.Graphics.FillRectangle(backBrush, e.ClipRectangle);
         }
+
+        // Raised after the fill, so what Paint handlers draw shows over the palette colour.
+        base.OnPaint(e);
     }
 
     /// <summary>
@@ -528,11 +544,13 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
     /// </summary>
     /// <param name="eInitPos">Valeur permettant de connaitre la localisation initiale du formaulire au chargement.</param>
     /// <param name="owner">Référence de l'hôte du formulaire.</param>
-    private Point PlaceForm(InitialFormPosition eInitPos, IWin32Window? owner)
+    /// <param name="modal">Indique que le formulaire sera affiché en boîte de dialogue modale.</param>
+    private Point PlaceForm(InitialFormPosition eInitPos, IWin32Window? owner, bool modal = false)
     {
         // Side effect: an MDI container passed as owner becomes this form's MdiParent before any
-        // position is computed.
-        if (owner is Form oMDIParent && oMDIParent.IsMdiContainer)
+        // position is computed. A modal dialog can be no MDI child: it is centred on such an
+        // owner as on any other.
+        if (!modal && owner is Form oMDIParent && oMDIParent.IsMdiContainer)
         {
             MdiParent = oMDIParent;
         }
@@ -544,7 +562,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
             eInitPos = InitialFormPosition.Automatic;
         }
 
-        if (owner is Form oMDIParent1 && oMDIParent1.IsMdiContainer && eInitPos == InitialFormPosition.CenterToParent)
+        if (!modal && owner is Form oMDIParent1 && oMDIParent1.IsMdiContainer && eInitPos == InitialFormPosition.CenterToParent)
         {
             eInitPos = InitialFormPosition.MdiParentCenter;
         }

@@ -37,7 +37,7 @@ public class BaseFormTests
     [InlineData("bq1 bq2 eq2 eq1", "bq1 eq1")]
     [InlineData("bq1 bl2 dl2 el2 xq1", "bq1 xq1")]
     [InlineData("bl1 bq2 eq2 dl3 el3 el1 bq4", "bl1 el1 bq4")]
-    [InlineData("bl1 bl2 dl1 el1 el2", "bl1 bl2 el2")]
+    [InlineData("bl1 bl2 dl1 el1 el2", "bl1 dl1 el1")]
     public void OnlyTheTrackedProcessReachesItsActions(string events, string expected)
     {
         using TrackingForm form = new();
@@ -124,6 +124,17 @@ public class BaseFormTests
         model.Raise(new ProgressBarSetValueEventArgs(valeur));
 
         Assert.Equal((initialise, expected), (form.Bar.Visible, form.Bar.Value));
+    }
+
+    [Fact]
+    public void ALoadOfUnknownSizeShowsTheBarAtZero()
+    {
+        Model model = new();
+        using UIForm form = new(model);
+
+        model.Raise(new BeginLoadDataEventArgs(Id(1), -1));
+
+        Assert.Equal((Cursors.WaitCursor, true, 0), (form.Cursor, form.Bar.Visible, form.Bar.Maximum));
     }
 
     [Theory]

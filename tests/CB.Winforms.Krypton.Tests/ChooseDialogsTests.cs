@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using GallaTor.UI.Core;
+using GallaTor.Windows;
 using GallaTor.Winforms.KryptonToolkit.Forms;
 using Krypton.Toolkit;
 using Microsoft.CSharp;
@@ -74,6 +75,7 @@ public class ChooseDialogsTests
         using ChooseOptionsDialog dialog = new(options);
         Button ok = (Button)dialog.Controls["btnOK"];
         Control select = dialog.Controls["multiSelect1"];
+        CheckedListBox list = (CheckedListBox)dialog.Controls["cklOptions"];
         List<bool> enabled = [];
 
         WhenShown(dialog, () =>
@@ -83,11 +85,17 @@ public class ChooseDialogsTests
             enabled.Add(ok.Enabled);
             ((Button)select.Controls.Find("btnSelectNone", true).Single()).PerformClick();
             enabled.Add(ok.Enabled);
+            // A space typed on the selected row ticks and unticks it.
+            list.SelectedIndex = 0;
+            WindowsOS.SendMessage(list.Handle, 0x102, (IntPtr)' ', IntPtr.Zero);
+            enabled.Add(ok.Enabled);
+            WindowsOS.SendMessage(list.Handle, 0x102, (IntPtr)' ', IntPtr.Zero);
+            enabled.Add(ok.Enabled);
             ((Button)select.Controls.Find("btnSelectAll", true).Single()).PerformClick();
             ((Button)dialog.Controls["btnAnnuler"]).PerformClick();
         });
 
-        Assert.Equal([false, true, false], enabled);
+        Assert.Equal([false, true, false, true, false], enabled);
         Assert.True(dialog.Cancel);
         Assert.DoesNotContain(options.Elements, x => x.Checked);
     }

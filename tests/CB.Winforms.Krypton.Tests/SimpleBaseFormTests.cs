@@ -113,6 +113,19 @@ public class SimpleBaseFormTests
     }
 
     [Fact]
+    public void ADialogOverAnMdiContainerIsCentredOnItAsOnAnyOwner()
+    {
+        using Form owner = ShownOwner(mdi: true);
+        using TestForm form = new() { Size = new Size(400, 300) };
+        (Point, bool)? shown = null;
+        form.Shown += (_, _) => { shown = (form.DesktopLocation, form.IsMdiChild); form.Close(); };
+
+        form.ShowDialog(InitialFormPosition.CenterToParent, owner);
+
+        Assert.Equal((new Point(owner.DesktopBounds.Left + 200, owner.DesktopBounds.Top + 150), false), shown);
+    }
+
+    [Fact]
     public void WithShowingDisallowedNothingIsShownAndANullOwnerThrows()
     {
         using TestForm form = new(allowed: false);
@@ -190,6 +203,11 @@ public class SimpleBaseFormTests
             form.DrawToBitmap(bitmap, new Rectangle(Point.Empty, form.Size));
             Color expected = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.ControlClient, PaletteState.Normal);
             Assert.Equal(expected.ToArgb(), bitmap.GetPixel(form.Width / 2, form.Height / 2).ToArgb());
+
+            // What a Paint handler draws shows over the background.
+            form.Paint += (_, e) => e.Graphics.FillRectangle(Brushes.Lime, e.ClipRectangle);
+            form.DrawToBitmap(bitmap, new Rectangle(Point.Empty, form.Size));
+            Assert.Equal(Color.Lime.ToArgb(), bitmap.GetPixel(form.Width / 2, form.Height / 2).ToArgb());
         }
         finally
         {
