@@ -684,7 +684,8 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 				{
 					if (cell.Visible)
 					{
-						var val = cell.FormattedValue.ToString();
+						// A cell with nothing to show, such as an icon cell without an icon, exports empty.
+						var val = cell.FormattedValue?.ToString() ?? string.Empty;
 						// Boolean cells format as "True" and "False" and are replaced with
 						// localized words. Any other cell whose text is exactly "True" or "False"
 						// is replaced too.

@@ -89,15 +89,16 @@ public class DataGridViewTests
         grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "Actif", HeaderText = "Actif" });
         grid.Columns.Add("Cache", "Cache");
         grid.Columns["Cache"].Visible = false;
-        grid.Rows.Add("a;b", true, "x");
-        grid.Rows.Add("1\u00a0000", false, "y");
+        grid.Columns.Add(new DataGridViewIconColumn { HeaderText = "Icône" });
+        grid.Rows.Add("a;b", true, "x", -1);
+        grid.Rows.Add("1\u00a0000", false, "y", -1);
         string path = Path.Combine(Path.GetTempPath(), $"{Guid.NewGuid()}.csv");
         File.WriteAllText(path, "ancien contenu");
 
         List<string> messages = AnswerDialogs(form, path, () => ClickMenuItem(RightClick(grid), 0));
 
         string vrai = Resources.GetString("DataGridView_ExportFichierCsv_Vrai"), faux = Resources.GetString("DataGridView_ExportFichierCsv_Faux");
-        Assert.Equal($"Nom;Actif;{Environment.NewLine}a¤b;{vrai};{Environment.NewLine}1000;{faux};", File.ReadAllText(path));
+        Assert.Equal($"Nom;Actif;Icône;{Environment.NewLine}a¤b;{vrai};;{Environment.NewLine}1000;{faux};;", File.ReadAllText(path));
         Assert.Equal(Resources.GetString("DataGridView_ExportFichierCsv_ExportTermine_Titel"), messages.Last());
         File.Delete(path);
     }
