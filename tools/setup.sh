@@ -8,7 +8,7 @@ if ! dpkg -s $PACKAGES >/dev/null 2>&1; then
     apt-get update
     apt-get install -y $PACKAGES
 fi
-if ! pgrep -x cupsd >/dev/null; then
+if ! lpstat -r 2>/dev/null | grep -q "is running"; then
     cupsd
 fi
 for _ in $(seq 1 30); do
