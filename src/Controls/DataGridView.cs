@@ -462,14 +462,13 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 
 		private static DataGridViewCellStyle GetAlternatingCellStyle()
 		{
-			var cellStyle = new DataGridViewCellStyle
+			return new DataGridViewCellStyle
 			{
 				BackColor = System.Drawing.Color.White,
 				SelectionBackColor = System.Drawing.Color.FromArgb(49, 105, 198),
 				SelectionForeColor = System.Drawing.Color.White,
 				Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0)
 			};
-			return cellStyle;
 		}
 
 		private static DataGridViewCellStyle GetDefaultCellStyle(FieldColorStyle eColorStyle)
@@ -520,14 +519,11 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 		{
 			_dialSaveFile.AddExtension = true;
 			_dialSaveFile.AutoUpgradeEnabled = true;
-			_dialSaveFile.CheckFileExists = true;
 			_dialSaveFile.DefaultExt = defautExt;
 			_dialSaveFile.Filter = filter;
 			_dialSaveFile.InitialDirectory = startDir;
 			_dialSaveFile.FileName = startName;
 			_dialSaveFile.CreatePrompt = false;
-			// This overrides the true value set a few lines above; the later assignment is the one
-			// that takes effect.
 			_dialSaveFile.CheckFileExists = false;
 			_dialSaveFile.Title = titre;
 			DialogResult res = _dialSaveFile.ShowDialog();
@@ -622,11 +618,10 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 				Visible = !_hideOuterBorders
 			};
 
-			var controls = Controls;
-			controls.Add(kbdTop);
-			controls.Add(kbdRight);
-			controls.Add(kbdBottom);
-			controls.Add(kbdLeft);
+			Controls.Add(kbdTop);
+			Controls.Add(kbdRight);
+			Controls.Add(kbdBottom);
+			Controls.Add(kbdLeft);
 
 			MajAfficheExternalBorders();
 		}
@@ -726,11 +721,10 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
 			Point pt3 = new Point(0, rectAffich.Height - 1);
 			Point pt4 = new Point(rectAffich.Width - 1, rectAffich.Height - 1);
 
-			var controls = Controls;
-			var kbdTop = (KryptonBorderEdge)controls["kbdTop"];
-			var kbdRight = (KryptonBorderEdge)controls["kbdRight"];
-			var kbdBottom = (KryptonBorderEdge)controls["kbdBottom"];
-			var kbdLeft = (KryptonBorderEdge)controls["kbdLeft"];
+			var kbdTop = (KryptonBorderEdge)Controls["kbdTop"];
+			var kbdRight = (KryptonBorderEdge)Controls["kbdRight"];
+			var kbdBottom = (KryptonBorderEdge)Controls["kbdBottom"];
+			var kbdLeft = (KryptonBorderEdge)Controls["kbdLeft"];
 
 			// The edges are found by name, so this does nothing until CreateExternalBorders has
 			// added all four; a renamed or removed edge silently turns the update off.

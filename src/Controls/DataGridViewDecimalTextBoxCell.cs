@@ -262,25 +262,23 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         {
             ArgumentNullException.ThrowIfNull(e);
 
-            CultureInfo culture = CultureInfo.CurrentCulture;
+            NumberFormatInfo numberFormat = CultureInfo.CurrentCulture.NumberFormat;
 
-            NumberFormatInfo numberFormat = culture.NumberFormat;
-
-            // This stays 0 when the culture's negative sign is not a single character, so only
+            // This stays Keys.None when the culture's negative sign is not a single character, so only
             // Keys.Subtract can start a negative entry.
-            Keys key = 0;
+            Keys negativeSignKey = Keys.None;
 
             string negativeSign = numberFormat.NegativeSign;
             if (!string.IsNullOrEmpty(negativeSign) && negativeSign.Length == 1)
             {
-                key = (Keys)WindowsOS.VkKeyScan(negativeSign[0]);
+                negativeSignKey = (Keys)WindowsOS.VkKeyScan(negativeSign[0]);
             }
 
             // The key code is treated as a character code. Digit keys D0 to D9 have the same codes
             // as '0' to '9', so this is true for the top-row digits.
             if ((char.IsDigit(Char.ConvertFromUtf32((int)e.KeyCode).ToCharArray()[0]) || // key is a number key
                     (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9) ||
-                    key == e.KeyCode || e.KeyCode == Keys.Subtract)
+                    negativeSignKey == e.KeyCode || e.KeyCode == Keys.Subtract)
                  && !e.Shift && !e.Alt && !e.Control)
             {
                 return true;

@@ -233,9 +233,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             }
             else
             {
-                var culture = CultureInfo.CurrentCulture;    
-
-                NumberFormatInfo numberFormat = culture.NumberFormat;
+                NumberFormatInfo numberFormat = CultureInfo.CurrentCulture.NumberFormat;
 
                 // Numeric symbols
 

@@ -17,7 +17,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         #region Propriétés
 
         /// <inheritdoc/>
-        public override object? DefaultNewRowValue => OwningColumn is DataGridViewIconColumn ? ((DataGridViewIconColumn)OwningColumn).DefaultIconIndex : -1;
+        public override object? DefaultNewRowValue => OwningColumn is DataGridViewIconColumn iconColumn ? iconColumn.DefaultIconIndex : -1;
 
         #endregion
 
@@ -39,17 +39,16 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             cellStyle = formattingEventArgs.CellStyle;
             int valeurIcone = -1;
             BaseBitmapSet? jeu = null;
-            if (OwningColumn is DataGridViewIconColumn)
+            if (OwningColumn is DataGridViewIconColumn iconColumn)
             {
-                valeurIcone = ((DataGridViewIconColumn)OwningColumn).DefaultIconIndex;
-                jeu = ((DataGridViewIconColumn)OwningColumn).IconSet!;
+                valeurIcone = iconColumn.DefaultIconIndex;
+                jeu = iconColumn.IconSet!;
             }
 
             // Only an int overrides the column default. Null, DBNull or any other type falls back
             // to DefaultIconIndex.
-            if (value is int)
+            if (value is int valeur)
             {
-                int valeur = (int)value!;
                 valeurIcone = valeur;
             }
 

@@ -44,12 +44,12 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         {
             // Grid and designer copies of the column go through Clone, so DefaultIconIndex and
             // IconSet must be carried over.
-            DataGridViewIconColumn? icone = base.Clone() as DataGridViewIconColumn;
-            icone!.DefaultIconIndex = DefaultIconIndex;
+            DataGridViewIconColumn? clone = base.Clone() as DataGridViewIconColumn;
+            clone!.DefaultIconIndex = DefaultIconIndex;
             // Only the reference is assigned, so the clone and the original draw from the same
             // icon set.
-            icone.IconSet = IconSet;
-            return icone;
+            clone.IconSet = IconSet;
+            return clone;
         }
 
         /// <summary>
