@@ -564,7 +564,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             // handlers read an updated data source.
             foreach (Binding b in DataBindings)
             {
-                if ((b.PropertyName ?? string.Empty) == nameof(Value) && b.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
+                if (b.PropertyName == nameof(Value) && b.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
                 {
                     b.WriteValue();
                 }
@@ -689,7 +689,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             int keyChar = char.ConvertToUtf32(e.KeyChar.ToString(System.Globalization.CultureInfo.CurrentCulture), 0);
             // 13 is carriage return and 9 is tab. Marking them handled keeps the text box from
             // inserting them.
-            if (keyChar == 13 | keyChar == 9)
+            if (keyChar == '\r' | keyChar == '\t')
             {
                 e.Handled = true;
             }
@@ -807,7 +807,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
                 // The stored value is the trimmed form of nb. modifSaisi is true when their texts
                 // differ, and the display below then leaves typed text exactly as the user typed it.
                 _valeur = nb.TrimUnnecessaryZeros();
-                modifSaisi = (_valeur.ToString(System.Globalization.CultureInfo.CurrentCulture) ?? string.Empty) != (nb.ToString(System.Globalization.CultureInfo.CurrentCulture) ?? string.Empty);
+                modifSaisi = _valeur.ToString(System.Globalization.CultureInfo.CurrentCulture) != nb.ToString(System.Globalization.CultureInfo.CurrentCulture);
                 modifValeur = true;
             }
             else
@@ -821,7 +821,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             // Zero never goes through MajInnerTextBox. It shows as empty, as "0", or as a lone "-"
             // with the caret after it, so a negative number can still be typed. A typed zero with
             // its comma, such as "0," or "0,0", is left as typed so that a fraction can follow.
-            if ((_valeur == 0 || _valeur == 0) && (fromPropertySet || !innerTextBox.Text.Contains(',')))
+            if (_valeur == 0 && (fromPropertySet || !innerTextBox.Text.Contains(',')))
             {
                 if (_showZero)
                 {

@@ -499,10 +499,8 @@ public sealed partial class LabeledDateSelector : KryptonUserControl
     /// <param name="e">A <see cref="KeyEventArgs"/> instance containing the event data.</param>
     private void DtPickGeneric_KeyDown(object sender, KeyEventArgs e)
     {
-        Keys k = e.KeyCode;
-
         //Condition a la touche.
-        switch (k)
+        switch (e.KeyCode)
         {
             case Keys.Tab:  // Touche a verifier
             case Keys.Enter: // Touche a verifier
@@ -539,11 +537,11 @@ public sealed partial class LabeledDateSelector : KryptonUserControl
     {
         // The typed character is turned into its code point. A KeyChar that is a lone surrogate
         // makes ConvertToUtf32 throw.
-        int k = char.ConvertToUtf32(e.KeyChar.ToString((System.IFormatProvider)System.Globalization.CultureInfo.CurrentCulture), 0);
+        int keyChar = char.ConvertToUtf32(e.KeyChar.ToString(System.Globalization.CultureInfo.CurrentCulture), 0);
 
         // Code points 13 and 9 are carriage return and tab. They are marked handled so the picker
         // does not also act on the keys already turned into a Tab in KeyDown.
-        if (k == 13 | k == 9)
+        if (keyChar == '\r' | keyChar == '\t')
         {
             e.Handled = true;
         }

@@ -422,9 +422,8 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             foreach (Binding dataBinding in this.DataBindings)
             {
                 // Only bindings on Value in OnPropertyChanged mode are written here; OnValidation
-                // bindings wait for TxtGeneric_Validated. The null-coalescing leaves the
-                // comparison unchanged, since neither side can be null.
-                if ((dataBinding.PropertyName ?? "") == (nameof(this.Value) ?? "") && dataBinding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
+                // bindings wait for TxtGeneric_Validated.
+                if (dataBinding.PropertyName == nameof(this.Value) && dataBinding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
                 {
                     // The flag is raised around WriteValue so the Value setter ignores the echo
                     // from the source. It is lowered even if WriteValue throws, so later
