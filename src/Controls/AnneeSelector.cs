@@ -413,9 +413,9 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls {
                 // The list is always sorted here by year number, whatever order the caller gave.
                 // The "all years" entry is sorted with the rest by its own number.
                 _colAnnees = _anneesSortDirection == ListSortDirection.Ascending ? new ReadOnlyAnneeCollection(annees.OrderBy(an => an.AnneeNumber).ToList()) : new ReadOnlyAnneeCollection(annees.OrderByDescending(an => an.AnneeNumber).ToList());
-                var c = new IntegerComboItemCollection();
+                var items = new IntegerComboItemCollection();
                 foreach (var annee in _colAnnees) {
-                    c.Add(annee.AnneeNumber, annee.Notation4Chiffres, annee);
+                    items.Add(annee.AnneeNumber, annee.Notation4Chiffres, annee);
                 }
 
                 var current = new Annee(DateTime.Now);
@@ -423,11 +423,11 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls {
                 // Otherwise the current year is chosen if it is in the list. Otherwise the combo
                 // keeps its default selection.
                 if (_colAnnees.Contains(Annee.SpecialAllAnnees)) {
-                    cmbAnnee.Initialize(c, Annee.SpecialAllAnnees.AnneeNumber);
+                    cmbAnnee.Initialize(items, Annee.SpecialAllAnnees.AnneeNumber);
                 } else if (_colAnnees.Contains(current)) {
-                    cmbAnnee.Initialize(c, current.AnneeNumber);
+                    cmbAnnee.Initialize(items, current.AnneeNumber);
                 } else {
-                    cmbAnnee.Initialize(c);
+                    cmbAnnee.Initialize(items);
                 }
             }
             // The child's settings and the control's size are reapplied after every reload.

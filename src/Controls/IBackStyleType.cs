@@ -1,7 +1,7 @@
 namespace GallaTor.Winforms.KryptonToolkit.Controls;
 
 /// <summary>
-///   Interface pour utiliser les contrôles <see cref="LabeledDateTimePicker">LabeledDateTimePicker</see>,
+///   Interface pour utiliser les contrôles <see cref="LabeledDateSelector">LabeledDateSelector</see>,
 ///   <see cref="LabeledTextBox">LabeledTextBox</see>,
 ///   <see cref="PrinterSelector">PrinterSelector</see>.
 /// </summary>

@@ -280,15 +280,14 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         private void BtnChooseFile_Click(object sender, EventArgs e)
         {
             DialogResult lResultDialog;
-            OpenFileDialog lDialOpenFile = dialOpenFile;
             // The current text, even an empty one, replaces the dialog's file name, so the picker
             // opens on what is typed rather than on the last choice.
-            lDialOpenFile.FileName = txtGeneric.Text;
-            lResultDialog = lDialOpenFile.ShowDialog();
+            dialOpenFile.FileName = txtGeneric.Text;
+            lResultDialog = dialOpenFile.ShowDialog();
             // If the dialog is cancelled, the text stays as it was and no event is raised.
             if (lResultDialog == DialogResult.OK)
             {
-                txtGeneric.Text = lDialOpenFile.FileName;
+                txtGeneric.Text = dialOpenFile.FileName;
                 // FileChanged is raised only after the new path is in the box, so handlers can
                 // read NomFichier or Fichier right away.
                 this.OnFileChanged(EventArgs.Empty);

@@ -222,14 +222,14 @@ public sealed partial class PrinterSelector : KryptonUserControl {
     /// <param name="e">données de l'événement</param>
     private void OnPrinterChanged(EventArgs e) {
         // Sauvegarde du nom de l'imprimante
-        var selectedPrinterName = SelectedPrinterName;
+        var previousPrinterName = SelectedPrinterName;
         var item = cmbGeneric.SelectedItem as StringComboItem;
         // Null is compared as an empty string, so going from no selection to an item that is not a
         // StringComboItem raises nothing.
         SelectedPrinterName = item?.Id;
 
         // Système pour éviter un doublon lorsque l'imprimante sélectionnée n'a pas changé
-        if ((selectedPrinterName ?? string.Empty) != (SelectedPrinterName ?? string.Empty))
+        if ((previousPrinterName ?? string.Empty) != (SelectedPrinterName ?? string.Empty))
             PrinterChanged?.Invoke(this, e);
     }
 
