@@ -163,7 +163,6 @@ internal sealed class LabeledTextBoxActionList : GenericDesignerActionList<Label
         designerActionItemCollection.Add(new DesignerActionPropertyItem("CharacterCasing", "CharacterCasing", "Texte", "Définissez la case des caractères"));
         designerActionItemCollection.Add(new DesignerActionPropertyItem("Multiline", "Multiline", "Texte", "Définissez si le texte peut s'afficher sur plusieures lignes"));
         designerActionItemCollection.Add(new DesignerActionPropertyItem("ScrollBars", "ScrollBars", "Texte", "Définissez si des barre de défilement doivent s'afficher"));
-        DesignerActionItemCollection result = designerActionItemCollection;
-        return result;
+        return designerActionItemCollection;
     }
 }

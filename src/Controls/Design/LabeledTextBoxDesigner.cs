@@ -16,8 +16,8 @@ internal sealed class LabeledTextBoxDesigner : GenericControlDesigner<LabeledTex
         get
         {
             DesignerActionListCollection designerActionListCollection = [];
-            LabeledTextBoxActionList value = new(Control);
-            designerActionListCollection.Add(value);
+            LabeledTextBoxActionList actionList = new(Control);
+            designerActionListCollection.Add(actionList);
             return designerActionListCollection;
         }
     }

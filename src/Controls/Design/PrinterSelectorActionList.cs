@@ -63,7 +63,6 @@ internal sealed class PrinterSelectorActionList(PrinterSelector component) : Gen
         designerActionItemCollection.Add(new DesignerActionPropertyItem("ListeEnabled", "ListeEnabled", "Apparence", "Définissez si le contrôle est activé"));
         designerActionItemCollection.Add(new DesignerActionPropertyItem("ShowLabel", "ShowLabel", "Apparence", "Définissez si le titre affiché"));
         designerActionItemCollection.Add(new DesignerActionPropertyItem("LabelText", "LabelText", "Apparence", "Titre affiché"));
-        DesignerActionItemCollection result = designerActionItemCollection;
-        return result;
+        return designerActionItemCollection;
     }
 }

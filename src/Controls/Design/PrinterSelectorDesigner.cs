@@ -12,8 +12,8 @@ internal sealed class PrinterSelectorDesigner : GenericControlDesigner<PrinterSe
         get
         {
             DesignerActionListCollection designerActionListCollection = [];
-            PrinterSelectorActionList value = new(Control);
-            designerActionListCollection.Add(value);
+            PrinterSelectorActionList actionList = new(Control);
+            designerActionListCollection.Add(actionList);
             return designerActionListCollection;
         }
     }
