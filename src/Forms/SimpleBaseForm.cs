@@ -14,7 +14,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
     /// <summary>
     /// Message Windows à transmettre pour geler le dessin des éléments du formulaire.
     /// </summary>
-    private const int WSETREDRAW = 0x000B;
+    private const int WM_SETREDRAW = 0x000B;
 
     #endregion WinAPI
 
@@ -480,7 +480,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
         if (_paintFrozen == 0)
         {
             // If wParam is nonzero, the content of the window can be redrawn after any change. 
-            Message m = Message.Create(Handle, WSETREDRAW, (IntPtr)1, IntPtr.Zero);
+            Message m = Message.Create(Handle, WM_SETREDRAW, (IntPtr)1, IntPtr.Zero);
             WndProc(ref m);
             // Invalidate(true) repaints the children too, because changes made while redraw was
             // off were not drawn.
@@ -520,7 +520,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
                 _paintFrozen++;
 
                 // If wParam is zero, the content of the window remains unchanged. 
-                Message m = Message.Create(Handle, WSETREDRAW, IntPtr.Zero, IntPtr.Zero);
+                Message m = Message.Create(Handle, WM_SETREDRAW, IntPtr.Zero, IntPtr.Zero);
                 WndProc(ref m);
             }
             else
@@ -590,8 +590,8 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
                     // offset of 250, added to the owner's desktop left. The same rule applies to
                     // height.
                     Form pOwner = (Form)owner!;
-                    iWidthMDI = Convert.ToInt32((pOwner.Width - Width) / 2);
-                    iHeightMDI = Convert.ToInt32((pOwner.Height - Height) / 2);
+                    iWidthMDI = (pOwner.Width - Width) / 2;
+                    iHeightMDI = (pOwner.Height - Height) / 2;
                     iLeft = pOwner.DesktopBounds.Left + iWidthMDI;
                     iTop = pOwner.DesktopBounds.Top + iHeightMDI;
                     break;
@@ -614,7 +614,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
                     }
 
                     // Verification du menu bar.
-                    iLeft = Convert.ToInt32((pMDIParent.ClientRectangle.Width - Width) / 2);
+                    iLeft = (pMDIParent.ClientRectangle.Width - Width) / 2;
                     // This divides by 2d, so Convert.ToInt32 rounds half to even. For example,
                     // client 700, menu 24, status 22, form 400 gives 254 / 2 = 127. The result is
                     // relative to the MDI client area, not the screen.
@@ -625,8 +625,8 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
                 case InitialFormPosition.CenterScreen:
                     // Uses the primary screen's working area only. Width 1280 and form 400 give a
                     // left of 440.
-                    iLeft = Convert.ToInt32((rWorkingArea.Width - Width) / 2);
-                    iTop = Convert.ToInt32((rWorkingArea.Height - Height) / 2);
+                    iLeft = (rWorkingArea.Width - Width) / 2;
+                    iTop = (rWorkingArea.Height - Height) / 2;
                     break;
 
                 // Si automatique.
