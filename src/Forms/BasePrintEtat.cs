@@ -141,7 +141,7 @@ public abstract partial class BasePrintEtat : BaseForm {
    /// throws.
    /// </summary>
    protected T GiveComboCurrentModel<T>() =>
-      ComboCurrentItem != null ? (T)(object)ComboCurrentItem.Model : default;
+      ComboCurrentItem != null ? (T)ComboCurrentItem.Model : default;
 
    protected void InnerInit(string titreFenetre, bool showDateTarif, bool showUniquementPageGarde,
       ModeTraitementEtat printMode) => InnerInit(titreFenetre, showDateTarif, showUniquementPageGarde, printMode, null,
@@ -157,14 +157,12 @@ public abstract partial class BasePrintEtat : BaseForm {
       Text = titreFenetre;
       _printMode = printMode;
 
-      LabeledDateSelector tarifDatePtr = txtDtTarifs;
-      tarifDatePtr.Value = DateTime.Now;
-      tarifDatePtr.ClearOnDeletePressed = false;
-      tarifDatePtr.Visible = showDateTarif;
+      txtDtTarifs.Value = DateTime.Now;
+      txtDtTarifs.ClearOnDeletePressed = false;
+      txtDtTarifs.Visible = showDateTarif;
 
-      KryptonCheckBox uniquePgGardePtr = ckUniquementPageGarde;
-      uniquePgGardePtr.Checked = false;
-      uniquePgGardePtr.Visible = showUniquementPageGarde;
+      ckUniquementPageGarde.Checked = false;
+      ckUniquementPageGarde.Visible = showUniquementPageGarde;
 
       if (string.IsNullOrEmpty(comboTitre)) {
          cmbChoix.ShowLabel = false;
@@ -194,13 +192,13 @@ public abstract partial class BasePrintEtat : BaseForm {
    private void Btn_Apercu_Click(object sender, EventArgs e) {
       // The report is disposed after the preview or print call returns, so it must not be kept
       // past this block; a null report is skipped.
-      using (BaseEtat etatPtr = InitializeEtat()) {
-         if (etatPtr != null) {
+      using (BaseEtat etat = InitializeEtat()) {
+         if (etat != null) {
             // Form events are connected only for the duration of the call and disconnected before
             // disposal.
-            ConnectBaseFormEvents(etatPtr);
-            etatPtr.Apercu();
-            DisconnectBaseFormEvents(etatPtr);
+            ConnectBaseFormEvents(etat);
+            etat.Apercu();
+            DisconnectBaseFormEvents(etat);
          }
       }
    }
@@ -208,11 +206,11 @@ public abstract partial class BasePrintEtat : BaseForm {
    private void Btn_Fermer_Click(object sender, EventArgs e) => Close();
 
    private void Btn_Print_Click(object sender, EventArgs e) {
-      using (BaseEtat etatPtr = InitializeEtat()) {
-         if (etatPtr != null) {
-            ConnectBaseFormEvents(etatPtr);
-            etatPtr.Imprimer();
-            DisconnectBaseFormEvents(etatPtr);
+      using (BaseEtat etat = InitializeEtat()) {
+         if (etat != null) {
+            ConnectBaseFormEvents(etat);
+            etat.Imprimer();
+            DisconnectBaseFormEvents(etat);
          }
       }
    }
@@ -223,10 +221,10 @@ public abstract partial class BasePrintEtat : BaseForm {
    /// </summary>
    private void Btn_PrintAll_Click(object sender, EventArgs e) {
       using (BaseEtat etat = InitializeEtat()) {
-         if (etat is BaseEtatMulti etatPtr) {
-            ConnectBaseFormEvents(etatPtr);
-            etatPtr.ImprimerMultiples();
-            DisconnectBaseFormEvents(etatPtr);
+         if (etat is BaseEtatMulti etatMulti) {
+            ConnectBaseFormEvents(etatMulti);
+            etatMulti.ImprimerMultiples();
+            DisconnectBaseFormEvents(etatMulti);
          }
       }
    }
