@@ -13,7 +13,7 @@ public static class KryptonConfigurationManager
     /// </summary>
     public static KryptonConfigurationMode Mode
     {
-        get => (KryptonConfigurationMode)(int)KryptonManager.GlobalPaletteMode;
-        set => KryptonManager.GlobalPaletteMode = (PaletteMode)(int)value;
+        get => (KryptonConfigurationMode)KryptonManager.GlobalPaletteMode;
+        set => KryptonManager.GlobalPaletteMode = (PaletteMode)value;
     }
 }
