@@ -425,18 +425,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
                 // bindings wait for TxtGeneric_Validated.
                 if (dataBinding.PropertyName == nameof(this.Value) && dataBinding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
                 {
-                    // The flag is raised around WriteValue so the Value setter ignores the echo
-                    // from the source. It is lowered even if WriteValue throws, so later
-                    // assignments to Value still apply.
-                    _isWritingValue = true;
-                    try
-                    {
-                        dataBinding.WriteValue();
-                    }
-                    finally
-                    {
-                        _isWritingValue = false;
-                    }
+                    WriteBindingValue(dataBinding);
                 }
             }
             ValueChanged?.Invoke(this, e);
@@ -499,15 +488,7 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
             {
                 if (dataBinding.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation)
                 {
-                    _isWritingValue = true;
-                    try
-                    {
-                        dataBinding.WriteValue();
-                    }
-                    finally
-                    {
-                        _isWritingValue = false;
-                    }
+                    WriteBindingValue(dataBinding);
                 }
             }
             this.OnValidated(e);
@@ -526,6 +507,22 @@ namespace GallaTor.Winforms.KryptonToolkit.Controls
         private void TxtGeneric_ValueChanged(object sender, EventArgs e)
         {
             OnValueChanged(e);
+        }
+
+        private void WriteBindingValue(Binding dataBinding)
+        {
+            // The flag is raised around WriteValue so the Value setter ignores the echo from the
+            // source. It is lowered even if WriteValue throws, so later assignments to Value still
+            // apply.
+            _isWritingValue = true;
+            try
+            {
+                dataBinding.WriteValue();
+            }
+            finally
+            {
+                _isWritingValue = false;
+            }
         }
     }
 }
