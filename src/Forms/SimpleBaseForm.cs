@@ -164,15 +164,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
         ArgumentNullException.ThrowIfNull(owner, nameof(owner));
 
         Point pInitLocation = PlaceForm(InitialFormPosition.Automatic, owner);
-        // An MDI child can have no owner: an MDI container owner only parents it.
-        if (IsMdiChild)
-        {
-            base.Show();
-        }
-        else
-        {
-            base.Show(owner);
-        }
+        ShowWithOwner(owner);
 
         if (pInitLocation != Point.Empty)
         {
@@ -214,15 +206,7 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
         ArgumentNullException.ThrowIfNull(owner, nameof(owner));
 
         Point pInitLocation = PlaceForm(eInitPos, owner);
-        // The owner places the form, and owns it unless it is an MDI container, which parents it.
-        if (IsMdiChild)
-        {
-            base.Show();
-        }
-        else
-        {
-            base.Show(owner);
-        }
+        ShowWithOwner(owner);
 
         if (pInitLocation != Point.Empty)
         {
@@ -658,6 +642,24 @@ public class SimpleBaseForm : ExtendedKryptonForm, IKryptonMode, IShowWinform
 
         // In the designer, the Point.Empty default also means the location is not changed.
         return default;
+    }
+
+    /// <summary>
+    /// Affiche le formulaire avec son propriétaire.
+    /// </summary>
+    /// <param name="owner">Le formulaire propriétaire, ou le parent MDI du formulaire.</param>
+    private void ShowWithOwner(IWin32Window owner)
+    {
+        // The owner owns the form unless it is an MDI container, which parents it: an MDI child
+        // can have no owner.
+        if (IsMdiChild)
+        {
+            base.Show();
+        }
+        else
+        {
+            base.Show(owner);
+        }
     }
 
     /// <summary>
